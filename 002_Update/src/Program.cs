@@ -1,0 +1,60 @@
+using System;
+using System.Diagnostics;
+
+namespace Update
+{
+    /// <summary>
+    /// Console entry point that runs one batch script and blocks until it exits.
+    /// </summary>
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            switch(args.Length)
+            {
+            case 0:
+                break;
+            // Exactly one argument names the script to run instead of the default.
+            case 1:
+                Parameter1(args);
+                return;
+            // Two or more arguments are ignored and the default script runs.
+            default: 
+                break;
+            } 
+
+            Call_Update_bat("_update.bat");
+
+            return;
+        }
+
+        private static void Call_Update_bat(string path)
+        {
+            Process proc = null;
+
+            try
+            {
+                string targetDir = string.Format(@"");
+                proc = new Process();
+
+                proc.StartInfo.WorkingDirectory = targetDir;
+                proc.StartInfo.FileName = path;
+                proc.StartInfo.Arguments = string.Format("C-Sharp Console application");     //this is argument
+                proc.StartInfo.CreateNoWindow = false;
+                proc.Start();
+                proc.WaitForExit();
+            }
+            catch (Exception e)
+            {
+                // Failures are only printed, so the exit code stays zero either way.
+                Console.WriteLine("Exception Occurred :{0},{1}", e.Message, e.StackTrace.ToString());
+            }
+        }
+
+        private static void Parameter1(string[] args)
+        {
+            // The name is upper-cased before starting it.
+            Call_Update_bat( args[0].ToUpper() );
+        }
+    }
+}
