@@ -1,0 +1,7 @@
+namespace Win8Hottab
+{
+    public enum HotTabOEMSpecialVersion : uint
+    {
+        MobileLight = 6
+    }
+}
