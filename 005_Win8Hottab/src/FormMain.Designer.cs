@@ -65,6 +65,7 @@ namespace Win8Hottab
             // timerLocation
             // 
             this.timerLocation.Interval = 300;
+            this.timerLocation.Enabled = true;
             this.timerLocation.Tick += new System.EventHandler(this.timerLocation_Tick);
             // 
             // CloseDialogTimer
