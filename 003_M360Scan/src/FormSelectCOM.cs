@@ -36,6 +36,8 @@ namespace M360Scan
 			string	sComPort		="COM"+FormM360.GetRegistry("M360_OutputPortName");
 			bool	bFound			=false;
 			string[]listOfCom		=System.IO.Ports.SerialPort.GetPortNames();
+			// Mono lists /dev/tty* here but opens "COMn" as the file COMn in the working directory.
+			if (Type.GetType("Mono.Runtime") != null) listOfCom = Array.ConvertAll(System.IO.Directory.GetFiles(".", "COM*"), System.IO.Path.GetFileName);
 
 			int		i				=-1;
 

@@ -80,6 +80,9 @@ namespace M360Scan
                 try
                 {
                     m_SerialPort.Open();
+                    // Mono never raises DataReceived, so there a thread polls the open port instead.
+                    if (Type.GetType("Mono.Runtime") != null)
+                        new Thread(MonoDataReceivedPoll) { IsBackground = true }.Start(m_SerialPort);
                 }
                 catch (System.Exception )
                 {
@@ -201,6 +204,24 @@ namespace M360Scan
                 // nRecAll equals nOffset here, because every counted byte was also read into the
                 // buffer.
                 CommandParse(buffer, nRecAll);
+            }
+        }
+
+        private void MonoDataReceivedPoll(object port)
+        {
+            SerialPort sp = (SerialPort)port;
+            try
+            {
+                while (sp.IsOpen)
+                {
+                    if (sp.BytesToRead > 0)
+                        serialComport_DataReceived(sp, null);
+                    Thread.Sleep(10);
+                }
+            }
+            catch (Exception)
+            {
+                // The port was closed between the check and the read; the poll ends with it.
             }
         }
 
@@ -474,6 +495,39 @@ namespace M360Scan
             m_SerialPort.Write(sendcmdbuf, 0, (int)nBytesInInputBuffer);
 
             return DllErrorCode.NO_ERROR;
+        }
+
+        /// <summary>
+        /// wParam of the WM_RFID message that switches the reader's power; lParam is an OnOff value.
+        /// </summary>
+        public const int PowerControl = 0x05;
+
+        public enum OnOff
+        {
+            OFF = 0,
+            ON = 1
+        }
+
+        /// <summary>
+        /// Values of iDataOutputType, in the order of the "Output to" combo box.
+        /// </summary>
+        public enum DATA_OUTPUT
+        {
+            KEYBOARD = 0,
+            UI = 1,
+            COM = 2
+        }
+
+        /// <summary>
+        /// Values of iOutputType: combo indices 0 to 2 as they are, 3 and 4 mapped to 11 and 12.
+        /// </summary>
+        public enum OUTPUT_TYPE
+        {
+            DEFAULT_CODE = 0,
+            TYPEA_ISO14443_3A_PAGE = 1,
+            ISO15693 = 2,
+            TYPEA_ISO14443_3A_PAGE_WRITE = 11,
+            ISO15693_WRITE = 12
         }
 
         enum misc
