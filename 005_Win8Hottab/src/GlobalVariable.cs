@@ -94,9 +94,9 @@ namespace GlobalVar
         public static bool isRfidConnected = false;
         public static bool isExtModuleConnected = false;
 
-        public static int PackagePowerSettingTemperatureLimit = 0;
-        public static int PackagePowerSettingTime = 0;
-        public static int PackagePowerSettingCount = 0;
+        public static uint PackagePowerSettingTemperatureLimit = 0;
+        public static uint PackagePowerSettingTime = 0;
+        public static uint PackagePowerSettingCount = 0;
         public static uint PackagePowerPL2LimitWatt = 0;
         public static int PackagePowerPL2MinimumWattLimit = 0;
         public static int PackagePowerPercentageLimit = 0;
@@ -242,9 +242,9 @@ namespace GlobalVar
             isRfidConnected = ReadBool("isRfidConnected");
             isExtModuleConnected = ReadBool("isExtModuleConnected");
 
-            PackagePowerSettingTemperatureLimit = ReadInt("PackagePowerSettingTemperatureLimit");
-            PackagePowerSettingTime = ReadInt("PackagePowerSettingTime");
-            PackagePowerSettingCount = ReadInt("PackagePowerSettingCount");
+            PackagePowerSettingTemperatureLimit = ReadUInt("PackagePowerSettingTemperatureLimit");
+            PackagePowerSettingTime = ReadUInt("PackagePowerSettingTime");
+            PackagePowerSettingCount = ReadUInt("PackagePowerSettingCount");
             PackagePowerPL2LimitWatt = ReadUInt("PackagePowerPL2LimitWatt");
             PackagePowerPL2MinimumWattLimit = ReadInt("PackagePowerPL2MinimumWattLimit");
             PackagePowerPercentageLimit = ReadInt("PackagePowerPercentageLimit");
