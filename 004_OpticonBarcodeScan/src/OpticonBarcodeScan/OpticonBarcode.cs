@@ -217,7 +217,7 @@ namespace OpticonBarcodeScan
         /// </summary>
         public bool IsComportReady()
         {
-            String[] serialPortName = SerialPort.GetPortNames();
+            String[] serialPortName = FormOpticonBarcode.GetPortNames();
             if (Array.Exists(serialPortName, CheckSaurus))
                 return true;
             else
@@ -300,10 +300,40 @@ namespace OpticonBarcodeScan
             try
             {
                 serialComport.Open();
+                if (Type.GetType("Mono.Runtime") != null && pollThread == null)
+                {
+                    // Mono never raises DataReceived: a poll calls the handler while bytes wait,
+                    // until free() drops the port.
+                    pollThread = new Thread(PollDataReceived);
+                    pollThread.IsBackground = true;
+                    pollThread.Start();
+                }
             }
             catch (Exception e)
             {
 
+            }
+        }
+
+        private Thread pollThread;
+
+        private void PollDataReceived()
+        {
+            SerialPort poll;
+            while ((poll = serialComport) != null)
+            {
+                try
+                {
+                    if (poll.IsOpen && poll.BytesToRead > 0)
+                    {
+                        serialComport_DataReceived(poll, null);
+                        continue;
+                    }
+                }
+                catch (Exception)
+                {
+                }
+                Thread.Sleep(10);
             }
         }
 
@@ -356,6 +386,7 @@ namespace OpticonBarcodeScan
         {
             // ASCII Transfer to String
             SerialPort refPort = sender as SerialPort;
+            int offset = 0;
             if (refPort.BytesToRead > 0) //According to http://support.microsoft.com/kb/324121
             {
                 // Reads at most ReadBufferSize - 1 bytes, so the array is never completely filled.
@@ -363,7 +394,6 @@ namespace OpticonBarcodeScan
                 count = serialComport.Read(buffer, 0, serialComport.ReadBufferSize - 1);
 
                 char[] b = new char[count];
-                int offset = 0;
                 // A leading 0 byte is skipped. For example, 00 41 42 0D gives count 3 and the text
                 // "AB\r".
                 if (count > 0 && buffer[0] == 0) //Compatible for RB100.
@@ -410,7 +440,7 @@ namespace OpticonBarcodeScan
             {
                 // Output happens only when the last byte of this read is CR. A read that ends
                 // mid-line waits for the next event with msg2 kept.
-                if (buffer != null && count > 0 && (buffer[count - 1] == 13) //0x0d
+                if (buffer != null && count > 0 && (buffer[offset + count - 1] == 13) //0x0d
                     && isSupportBarCode && msg2 != "")
                 {
                     if (!bCheckVersion && !bInitBarcodeRunning)

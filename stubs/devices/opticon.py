@@ -1,0 +1,74 @@
+#!/usr/bin/env python3
+"""Stand-in for an Opticon barcode scan module on a serial port (the device OpticonBarCode drives,
+004_OpticonBarcodeScan), simulated on a pseudo terminal linked as COMn in the program's working
+directory. Run the program with LD_PRELOAD=bin/libptyshim.so so that Mono can open the pty.
+
+  opticon.py PATH [--model mdi3100|mdl1000|mdc200|unknown|none] [--barcode TEXT]
+
+Host frames are ESC + command + CR. Z1 (version request) is answered with the module's version
+line (starting "BA", "RB" or "Mod"; "unknown" answers a line of another kind, "none" never
+answers); Z (laser on) sends the barcode followed by CR; every other command (T5, Z5, U2, Z2,
+Yn ...) is taken silently. Each line read from standard input replaces the barcode.
+Every command received is printed as "cmd <command>", and every read as "rx <hex bytes>", so a
+run (or a second instance used as a plain output port, --model none) can see what was sent.
+"""
+import argparse
+import os
+import select
+import sys
+import tty
+
+VERSIONS = {
+    "mdi3100": b"BA14J051\r",
+    "mdl1000": b"RB10Y112\r",
+    "mdc200": b"Model MDC-200 Ver TC02R37 Build 5\r",
+    "unknown": b"XY3300\r",
+}
+
+
+def main():
+    ap = argparse.ArgumentParser()
+    ap.add_argument("path")
+    ap.add_argument("--model", default="mdi3100", choices=sorted(VERSIONS) + ["none"])
+    ap.add_argument("--barcode", default="4901234567894")
+    args = ap.parse_args()
+
+    master, slave = os.openpty()
+    tty.setraw(slave)  # keep the slave open too, so a close by the program loses nothing
+    if os.path.lexists(args.path):
+        os.unlink(args.path)
+    os.symlink(os.ttyname(slave), args.path)
+    print("ready", args.path, flush=True)
+
+    barcode = args.barcode.encode("latin-1")
+    inputs = [master] + ([sys.stdin] if sys.stdin else [])
+    pending = b""
+    while True:
+        ready, _, _ = select.select(inputs, [], [])
+        if sys.stdin in ready:
+            line = sys.stdin.readline()
+            if line:
+                barcode = line.rstrip("\r\n").encode("latin-1")
+            else:
+                inputs.remove(sys.stdin)
+        if master not in ready:
+            continue
+        data = os.read(master, 4096)
+        print("rx", data.hex(" "), flush=True)
+        pending += data
+        while b"\r" in pending:
+            frame, pending = pending.split(b"\r", 1)
+            if not frame.startswith(b"\x1b"):
+                continue
+            cmd = frame[1:].decode("latin-1")
+            print("cmd", cmd, flush=True)
+            if args.model == "none":
+                continue
+            if cmd == "Z1":
+                os.write(master, VERSIONS[args.model])
+            elif cmd == "Z":
+                os.write(master, barcode + b"\r")
+
+
+if __name__ == "__main__":
+    main()
