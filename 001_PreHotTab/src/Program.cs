@@ -45,10 +45,9 @@ namespace PreHotTab
             {
                 ProcessStartInfo fileName = new ProcessStartInfo();
 
-                // CodeBase is a file URI, so GetDirectoryName gives a "file:" style path rather
-                // than a plain local folder; the utility is expected to sit beside this
-                // executable.
-                fileName.FileName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\" + appName;
+                // The utility is expected to sit beside this executable: the folder of its local
+                // path (Location), joined with the platform's separator.
+                fileName.FileName = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), appName);
                 Process processStart = new Process();
                 processStart.StartInfo = fileName;
                 processStart.Start();
