@@ -3,17 +3,22 @@
  *   active <scheme guid>
  *   <scheme guid> <subgroup guid> <setting guid> AC|DC <value>
  * Unset values of the display brightness and processor state settings read as Windows' own
- * defaults; other unset values are not found. */
+ * defaults; other unset values are not found. Applying the active scheme sends the display
+ * brightness of the current power source (AC bit of the EC space, as the kernel32 stand-in) to
+ * the windows registered for it, when it changed (notify.h). */
+#include "WMIO2/ecspace.h"
 #include <limits.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <sys/mman.h>
+#include <X11/Xatom.h>
+#include <X11/Xlib.h>
+#include "powrprof/notify.h"
 
 #define ERROR_SUCCESS 0
 #define ERROR_FILE_NOT_FOUND 2
 #define ERROR_ACCESS_DENIED 5
-
-typedef struct { unsigned int d1; unsigned short d2, d3; unsigned char d4[8]; } GUID;
 
 static const char *BALANCED = "381b4222-f694-41f0-9685-ff5bb260df2e";
 static const struct { const char *setting; unsigned int ac, dc; } defaults[] = {
@@ -98,12 +103,81 @@ unsigned int PowerGetActiveScheme(void *root, GUID **scheme)
     return ERROR_SUCCESS;
 }
 
+static int ignore_error(Display *d, XErrorEvent *e) { return 0; }
+
+static unsigned int read_value(const GUID *scheme, const GUID *sub, const GUID *setting, int ac, unsigned int *value);
+
+/* Sends the brightness now in force to the registered windows that still exist, if it changed. */
+static void notify_brightness(const GUID *scheme)
+{
+    static const GUID video = {0x7516b95f, 0xf776, 0x4464, {0x8c, 0x53, 0x06, 0x16, 0x7f, 0x40, 0xcc, 0x99}};
+    static const GUID brightness = {0xaded5e82, 0xb909, 0x4619, {0x99, 0x49, 0xf5, 0xd7, 0x1d, 0xac, 0x0b, 0xcb}};
+    unsigned char ac = 1;
+    unsigned int value;
+    char path[PATH_MAX];
+    ec_access((void *)notify_brightness, 0x10, &ac, 0);
+    if (read_value(scheme, &video, &brightness, ac & 1, &value) != ERROR_SUCCESS)
+        return;
+    notify_path(path, sizeof path);
+    int fd = open(path, O_RDWR);
+    if (fd < 0)
+        return;
+    POWERBROADCAST_SETTING *page = mmap(NULL, 4096, PROT_READ | PROT_WRITE, MAP_SHARED, fd, 0);
+    close(fd);
+    if (page == MAP_FAILED)
+        return;
+    int changed = page->DataLength != 4 || page->Data[0] != value;
+    page->PowerSetting = brightness;
+    page->DataLength = 4;
+    memcpy(page->Data, &value, 4);
+    munmap(page, 4096);
+    Display *d = changed ? XOpenDisplay(NULL) : NULL;
+    if (!d)
+        return;
+    XErrorHandler old = XSetErrorHandler(ignore_error);
+    Atom prop = XInternAtom(d, NOTIFY_PROPERTY, False), type;
+    int format;
+    unsigned long n = 0, left, live = 0;
+    long *list = NULL;
+    XGetWindowProperty(d, DefaultRootWindow(d), prop, 0, 3000, False, XA_CARDINAL, &type, &format, &n, &left, (unsigned char **)&list);
+    for (unsigned long i = 0; i + 2 < n; i += 3) {
+        XWindowAttributes wa;
+        if (!XGetWindowAttributes(d, list[i], &wa))
+            continue;
+        memmove(list + live, list + i, 3 * sizeof *list);
+        live += 3;
+        if ((unsigned int)list[i + 2] != brightness.d1)
+            continue;
+        XEvent e;
+        memset(&e, 0, sizeof e);
+        e.xclient.type = ClientMessage;
+        e.xclient.window = list[live - 3];
+        e.xclient.message_type = XInternAtom(d, "_SWF_PostMessageAtom", False);
+        e.xclient.format = 32;
+        e.xclient.data.l[0] = list[live - 3];
+        e.xclient.data.l[1] = WM_POWERBROADCAST;
+        e.xclient.data.l[2] = PBT_POWERSETTINGCHANGE;
+        e.xclient.data.l[3] = list[live - 2];
+        XSendEvent(d, list[live - 3], False, NoEventMask, &e);
+    }
+    if (list) {
+        XChangeProperty(d, DefaultRootWindow(d), prop, XA_CARDINAL, 32, PropModeReplace, (unsigned char *)list, live);
+        XFree(list);
+    }
+    XSync(d, False);
+    XSetErrorHandler(old);
+    XCloseDisplay(d);
+}
+
 /* Windows applies the scheme's settings; here the stored values are the settings in force. */
 unsigned int PowerSetActiveScheme(void *root, const GUID *scheme)
 {
     char s[40];
     guid_text(scheme, s);
-    return store("active", s);
+    unsigned int result = store("active", s);
+    if (result == ERROR_SUCCESS)
+        notify_brightness(scheme);
+    return result;
 }
 
 static unsigned int read_value(const GUID *scheme, const GUID *sub, const GUID *setting, int ac, unsigned int *value)
