@@ -127,12 +127,6 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
     return len;
 }
 
-int GetPrivateProfileStringA(const char *section, const char *key, const char *def, char *buf, int size,
-                             const char *file)
-{
-    return GetPrivateProfileString(section, key, def, buf, size, file);
-}
-
 /* Sets key=value in the section (both made if missing); a null value deletes the key, a null
  * key the whole section. */
 int WritePrivateProfileString(const char *section, const char *key, const char *value, const char *file)
@@ -187,9 +181,4 @@ int WritePrivateProfileString(const char *section, const char *key, const char *
     free(keep);
     free(value_line);
     return 1;
-}
-
-int WritePrivateProfileStringA(const char *section, const char *key, const char *value, const char *file)
-{
-    return WritePrivateProfileString(section, key, value, file);
 }

@@ -1,6 +1,6 @@
 /* Stand-in for user32.dll (Windows): the device context calls that come before GetDeviceCaps.
  * The screen's DPI is read from the X server by gdi32's GetDeviceCaps, so a DC only names the
- * window (the screen for 0) and needs no releasing. */
+ * window (the screen for 0). */
 
 /* X always reports real pixels: every process is DPI-aware. */
 int SetProcessDPIAware(void)
@@ -11,9 +11,4 @@ int SetProcessDPIAware(void)
 long GetDC(long hwnd)
 {
     return hwnd ? hwnd : 1;
-}
-
-int ReleaseDC(long hwnd, long hdc)
-{
-    return 1;
 }

@@ -102,9 +102,6 @@ void *SetWindowsHookEx(int id, HOOKPROC proc, void *module, int thread)
     return h;
 }
 
-void *SetWindowsHookExA(int id, HOOKPROC proc, void *module, int thread) { return SetWindowsHookEx(id, proc, module, thread); }
-void *SetWindowsHookExW(int id, HOOKPROC proc, void *module, int thread) { return SetWindowsHookEx(id, proc, module, thread); }
-
 /* There is no other hook in the chain. */
 long CallNextHookEx(void *hook, int code, long wparam, long lparam)
 {

@@ -43,42 +43,12 @@ void u32_unlock(void)
     pthread_mutex_unlock(&dpy_lock);
 }
 
-/* UTF-16 (the W functions) to UTF-8, as X names are. */
-static char *utf8(const unsigned short *s)
-{
-    size_t n = 0;
-    while (s && s[n])
-        n++;
-    char *o = malloc(n * 3 + 1), *p = o;
-    for (size_t i = 0; i < n; i++) {
-        unsigned c = s[i];
-        if (c >= 0xD800 && c < 0xDC00 && i + 1 < n)
-            c = 0x10000 + ((c - 0xD800) << 10) + (s[++i] - 0xDC00);
-        if (c < 0x80) *p++ = c;
-        else if (c < 0x800) { *p++ = 0xC0 | c >> 6; *p++ = 0x80 | (c & 0x3F); }
-        else if (c < 0x10000) { *p++ = 0xE0 | c >> 12; *p++ = 0x80 | (c >> 6 & 0x3F); *p++ = 0x80 | (c & 0x3F); }
-        else { *p++ = 0xF0 | c >> 18; *p++ = 0x80 | (c >> 12 & 0x3F); *p++ = 0x80 | (c >> 6 & 0x3F); *p++ = 0x80 | (c & 0x3F); }
-    }
-    *p = 0;
-    return o;
-}
-
 /* A registered message has the same number in every program: the X server gives one atom per name. */
 int RegisterWindowMessage(const char *name)
 {
     Display *d = u32_lock();
     int msg = d ? 0xC000 + (int)(XInternAtom(d, name, False) & 0x3FFF) : 0;
     u32_unlock();
-    return msg;
-}
-
-int RegisterWindowMessageA(const char *name) { return RegisterWindowMessage(name); }
-
-int RegisterWindowMessageW(const unsigned short *name)
-{
-    char *s = utf8(name);
-    int msg = RegisterWindowMessage(s);
-    free(s);
     return msg;
 }
 
@@ -134,13 +104,6 @@ int SendNotifyMessage(int hwnd, int msg, int wparam, int lparam)
     return PostMessage(hwnd, msg, wparam, lparam);
 }
 
-/* Windows waits for the WndProc's result; across X processes there is none to wait for. */
-long SendMessage(int hwnd, int msg, int wparam, int lparam)
-{
-    PostMessage(hwnd, msg, wparam, lparam);
-    return 0;
-}
-
 /* The form's handle inside a top-level X window (Mono's client window), else the window itself. */
 static Window form_of(Display *d, Window top)
 {
@@ -188,16 +151,6 @@ long FindWindow(const char *cls, const char *title)
     }
     u32_unlock();
     return found;
-}
-
-long FindWindowA(const char *cls, const char *title) { return FindWindow(cls, title); }
-
-long FindWindowW(const unsigned short *cls, const unsigned short *title)
-{
-    char *t = title ? utf8(title) : NULL;
-    long w = FindWindow(NULL, t);
-    free(t);
-    return w;
 }
 
 /* The foreground window: the X input focus, else _NET_ACTIVE_WINDOW, else the top-level window

@@ -7,6 +7,8 @@
 Display *u32_lock(void);
 void u32_unlock(void);
 
+int PostMessage(int hwnd, int msg, int wparam, int lparam);
+
 /* Windows virtual-key code <-> X keysym. */
 KeySym vk_keysym(int vk);
 int keysym_vk(KeySym ks);
