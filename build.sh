@@ -9,4 +9,5 @@ if [ -z "${DISPLAY:-}" ]; then
   xdpyinfo -display :99 >/dev/null 2>&1 || { Xvfb :99 -screen 0 1280x800x24 -nolisten tcp >/dev/null 2>&1 & sleep 2; }
 fi
 make -s -C stubs
-dotnet test Hottab.slnx "$@"
+# One test project at a time: the programs are single-instance and share one display and registry.
+dotnet test Hottab.slnx -m:1 "$@"
