@@ -94,16 +94,18 @@ namespace Win8Hottab
             bool bOn;
             int iTop = panelTitle.Bottom + 5;
 
+            // Visible reads false while the form itself is hidden, so the rows are tested by
+            // their own condition.
             panelCamera.Visible = GlobalVariable.Device.Camera.Active;
-            if (panelCamera.Visible)
+            if (GlobalVariable.Device.Camera.Active)
                 ShowState(panelCamera, labelCameraState, GetDevicePower(GlobalVariable.Device.Camera.Device, GlobalVariable.Device.Camera.BitSel), ref iTop);
 
             panelCameraFront.Visible = GlobalVariable.Device.CameraFront.Active;
-            if (panelCameraFront.Visible)
+            if (GlobalVariable.Device.CameraFront.Active)
                 ShowState(panelCameraFront, labelCameraFrontState, GetDevicePower(GlobalVariable.Device.CameraFront.Device, GlobalVariable.Device.CameraFront.BitSel), ref iTop);
 
             panelBarCode.Visible = GlobalVariable.Device.BarCode.Active;
-            if (panelBarCode.Visible)
+            if (GlobalVariable.Device.BarCode.Active)
             {
                 bOn = GetDevicePower(GlobalVariable.Device.BarCode.Device, GlobalVariable.Device.BarCode.BitSel);
                 registryHandler.RegistryWrite("NetworkBarCode", bOn.ToString());
@@ -111,7 +113,7 @@ namespace Win8Hottab
             }
 
             panelRFID.Visible = GlobalVariable.Device.RFID.Active;
-            if (panelRFID.Visible)
+            if (GlobalVariable.Device.RFID.Active)
             {
                 bOn = GetDevicePower(GlobalVariable.Device.RFID.Device, GlobalVariable.Device.RFID.BitSel);
                 registryHandler.RegistryWrite("NetworkRFID", bOn.ToString());
@@ -119,11 +121,11 @@ namespace Win8Hottab
             }
 
             panelUsb.Visible = GlobalVariable.Device.Usb.Active;
-            if (panelUsb.Visible)
+            if (GlobalVariable.Device.Usb.Active)
                 ShowState(panelUsb, labelUsbState, GetDevicePower(GlobalVariable.Device.Usb.Device, GlobalVariable.Device.Usb.BitSel), ref iTop);
 
             panelTouchMode.Visible = isTouchModeShown;
-            if (panelTouchMode.Visible)
+            if (isTouchModeShown)
             {
                 string sMode = "0";
                 registryHandler.RegistryRead("TouchMode", ref sMode);
@@ -132,7 +134,7 @@ namespace Win8Hottab
             }
 
             panelDockingVGA.Visible = (GlobalVariable.DockingVGASupport == 1);
-            if (panelDockingVGA.Visible)
+            if (GlobalVariable.DockingVGASupport == 1)
                 ShowState(panelDockingVGA, labelDockingVGAState, isTurnOnDockingVGA, ref iTop);
         }
 

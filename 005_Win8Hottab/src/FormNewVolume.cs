@@ -38,6 +38,8 @@ namespace Win8Hottab
         public void HideForm()
         {
             Opacity = 0;
+            // Opacity alone does not hide a window where no compositor runs (X without one).
+            Visible = false;
             // -1 keeps timer1_Tick from counting down while the form is hidden.
             timeOfHideVolumeForm = -1;
         }
