@@ -36,10 +36,11 @@ Display *u32_lock(void)
     return dpy;
 }
 
+/* XSync, not XFlush: the X server may drop what a client sent just before it exits. */
 void u32_unlock(void)
 {
     if (dpy)
-        XFlush(dpy);
+        XSync(dpy, False);
     pthread_mutex_unlock(&dpy_lock);
 }
 
