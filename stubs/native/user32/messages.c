@@ -29,10 +29,8 @@ static int on_error(Display *d, XErrorEvent *e)
 Display *u32_lock(void)
 {
     pthread_mutex_lock(&dpy_lock);
-    if (!dpy) {
-        dpy = XOpenDisplay(NULL);
+    if (!dpy && (dpy = XOpenDisplay(NULL)))
         next_handler = XSetErrorHandler(on_error);
-    }
     return dpy;
 }
 
