@@ -1486,7 +1486,9 @@ namespace Win8Hottab
 			myEncoderParameter = new EncoderParameter(myEncoder, (long)VIDEOQUALITY);
 			myEncoderParameters.Param[0] = myEncoderParameter;
 
-			tmpMap.Save(patch, myImageCodecInfo, myEncoderParameters);
+			// Saved through a FileStream so that the file lands where the program's file calls look for it.
+			using (FileStream stream = System.IO.File.Create(patch))
+				tmpMap.Save(stream, myImageCodecInfo, myEncoderParameters);
 
 			g.Dispose();
 			tmpg.Dispose();

@@ -22,6 +22,12 @@ namespace Win8Hottab
             { "vid_0c45&pid_6367", DetectChip.SONIX2 },
         };
 
+        /// <summary>
+        /// Format of the frames Click() hands out, which the caller wraps as a Format24bppRgb bitmap:
+        /// GDI+ reads 3 bytes a pixel, Mono's libgdiplus keeps 24-bit pixels in 32-bit words.
+        /// </summary>
+        private static readonly Guid SampleSubType = Type.GetType("Mono.Runtime") != null ? MediaSubType.RGB32 : MediaSubType.RGB24;
+
         private IFilterGraph2 graphBuilder;
         private IMediaControl mediaControl;
         private IVideoWindow videoWindow;
@@ -91,7 +97,7 @@ namespace Win8Hottab
 
         /// <summary>
         /// Copies the latest frame into a buffer the caller frees with Marshal.FreeCoTaskMem:
-        /// Stride * Height bytes of bottom-up 24-bit pixels. IntPtr.Zero if there is no frame.
+        /// Stride * Height bytes of bottom-up pixels. IntPtr.Zero if there is no frame.
         /// </summary>
         public IntPtr Click()
         {
@@ -122,10 +128,10 @@ namespace Win8Hottab
             hr = graphBuilder.AddSourceFilterForMoniker(device.Mon, null, device.Name, out capFilter);
             DsError.ThrowExceptionForHR(hr);
 
-            // The grabber takes RGB24 frames and keeps the latest one.
+            // The grabber keeps the latest frame.
             AMMediaType media = new AMMediaType();
             media.majorType = MediaType.Video;
-            media.subType = MediaSubType.RGB24;
+            media.subType = SampleSubType;
             media.formatType = FormatType.VideoInfo;
             hr = sampleGrabber.SetMediaType(media);
             DsError.ThrowExceptionForHR(hr);

@@ -15,6 +15,7 @@ namespace DirectShowLib
     public static class MediaSubType
     {
         public static readonly Guid RGB24 = new Guid("e436eb7d-524f-11ce-9f53-0020af0ba770");
+        public static readonly Guid RGB32 = new Guid("e436eb7e-524f-11ce-9f53-0020af0ba770");
         public static readonly Guid Asf = new Guid("3DB80F90-9412-11d1-ADED-0000F8754B99");
     }
 
