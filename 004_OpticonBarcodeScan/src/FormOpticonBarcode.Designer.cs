@@ -125,6 +125,7 @@ namespace OpticonBarcodeScan
             this.OutputPortComboBox.Size = new System.Drawing.Size(215, 34);
             this.OutputPortComboBox.TabIndex = 1;
             this.OutputPortComboBox.SelectedIndexChanged += new System.EventHandler(this.OutputPortComboBox_SelectedIndexChanged);
+            this.OutputPortComboBox.DropDown += new System.EventHandler(this.OutputPortComboBox_DropDown);
             // 
             // label4
             // 

@@ -191,10 +191,7 @@ namespace OpticonBarcodeScan
             InitializeScanGUIing = true;
 
             iOutputPortNumber = Convert.ToInt32(GetRegistry(NameOutputPortName));
-            OutputPortComboBox.Items.Clear();
-            OutputPortComboBox.Items.Add("NONE");
-            OutputPortComboBox.Items.AddRange(GetPortNames());
-            OutputPortComboBox.SelectedIndex = Math.Max(0, OutputPortComboBox.Items.IndexOf("COM" + iOutputPortNumber));
+            ListOutputPorts();
 
             if (GetRegistry(NameDataOutput).ToUpper() == "UI")
             {
@@ -219,6 +216,24 @@ namespace OpticonBarcodeScan
             m_BarCode.SetFormat(GetRegistry(NamePrefix), GetRegistry(NameSuffix),
                 GetRegistry(NameRegexSubst), GetRegistry(NameReplaceWith), GetRegistry(NameAddEnter), GetRegistry(NameAddTab), GetRegistry(NameRegexFilter));
 
+            InitializeScanGUIing = false;
+        }
+
+        /// <summary>
+        /// "NONE" and the ports present now, the stored output port selected (NONE if it is gone).
+        /// </summary>
+        private void ListOutputPorts()
+        {
+            OutputPortComboBox.Items.Clear();
+            OutputPortComboBox.Items.Add("NONE");
+            OutputPortComboBox.Items.AddRange(GetPortNames());
+            OutputPortComboBox.SelectedIndex = Math.Max(0, OutputPortComboBox.Items.IndexOf("COM" + iOutputPortNumber));
+        }
+
+        private void OutputPortComboBox_DropDown(object sender, EventArgs e)
+        {
+            InitializeScanGUIing = true;
+            ListOutputPorts();
             InitializeScanGUIing = false;
         }
 

@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Stand-in for an Opticon barcode scan module on a serial port (the device OpticonBarCode drives,
+r"""Stand-in for an Opticon barcode scan module on a serial port (the device OpticonBarCode drives,
 004_OpticonBarcodeScan), simulated on a pseudo terminal linked as COMn in the program's working
 directory. Run the program with LD_PRELOAD=bin/libptyshim.so so that Mono can open the pty.
 
@@ -8,11 +8,13 @@ directory. Run the program with LD_PRELOAD=bin/libptyshim.so so that Mono can op
 Host frames are ESC + command + CR. Z1 (version request) is answered with the module's version
 line (starting "BA", "RB" or "Mod"; "unknown" answers a line of another kind, "none" never
 answers); Z (laser on) sends the barcode followed by CR; every other command (T5, Z5, U2, Z2,
-Yn ...) is taken silently. Each line read from standard input replaces the barcode.
+Yn ...) is taken silently. Each line read from standard input replaces the barcode; the text may
+hold escapes such as \x00.
 Every command received is printed as "cmd <command>", and every read as "rx <hex bytes>", so a
 run (or a second instance used as a plain output port, --model none) can see what was sent.
 """
 import argparse
+import codecs
 import os
 import select
 import sys
@@ -40,7 +42,7 @@ def main():
     os.symlink(os.ttyname(slave), args.path)
     print("ready", args.path, flush=True)
 
-    barcode = args.barcode.encode("latin-1")
+    barcode = codecs.escape_decode(args.barcode)[0]
     inputs = [master] + ([sys.stdin] if sys.stdin else [])
     pending = b""
     while True:
@@ -48,7 +50,7 @@ def main():
         if sys.stdin in ready:
             line = sys.stdin.readline()
             if line:
-                barcode = line.rstrip("\r\n").encode("latin-1")
+                barcode = codecs.escape_decode(line.rstrip("\r\n"))[0]
             else:
                 inputs.remove(sys.stdin)
         if master not in ready:
