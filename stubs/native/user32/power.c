@@ -1,10 +1,12 @@
 /* Stand-in for user32.dll power functions (Windows):
- * - ExitWindowsEx: ending the session closes every program's windows (WM_CLOSE to every
- *   top-level window on the X display) and says so on stderr; the machine is not shut down.
+ * - ExitWindowsEx: ends the session, i.e. the X display: every program with a top-level window
+ *   on it is terminated (SIGTERM, the caller last), as EWX_FORCE does, and it says so on stderr;
+ *   the machine is not shut down.
  * - RegisterPowerSettingNotification: the window will receive WM_POWERBROADCAST /
  *   PBT_POWERSETTINGCHANGE when the powrprof stand-in applies a changed setting (powrprof/notify.h). */
 #define _GNU_SOURCE
 #include <fcntl.h>
+#include <signal.h>
 #include <limits.h>
 #include <string.h>
 #include <sys/mman.h>
@@ -12,15 +14,28 @@
 #include "user32/user32.h"
 #include "powrprof/notify.h"
 
-#define WM_CLOSE 0x0010
-#define HWND_BROADCAST 0xFFFF
-
-int PostMessage(int hwnd, int msg, int wparam, int lparam);
+int GetWindowThreadProcessId(int hwnd, int *pid);
 
 int ExitWindowsEx(unsigned int flags, unsigned int reason)
 {
-    fprintf(stderr, "ExitWindowsEx(0x%x, 0x%x): session ends, windows closed\n", flags, reason);
-    return PostMessage(HWND_BROADCAST, WM_CLOSE, 0, 0);
+    Window root, parent, *tops = NULL;
+    unsigned int n = 0;
+    Display *d = u32_lock();
+    if (d)
+        XQueryTree(d, DefaultRootWindow(d), &root, &parent, &tops, &n);
+    u32_unlock();
+    if (!d)
+        return 0;
+    fprintf(stderr, "ExitWindowsEx(0x%x, 0x%x): session ends, its programs are terminated\n", flags, reason);
+    for (unsigned int i = 0; i < n; i++) {
+        int pid = 0;
+        if (GetWindowThreadProcessId(tops[i], &pid) && pid > 0 && pid != getpid())
+            kill(pid, SIGTERM);
+    }
+    if (tops)
+        XFree(tops);
+    kill(getpid(), SIGTERM);
+    return 1;
 }
 
 void *RegisterPowerSettingNotification(long hwnd, const GUID *setting, int flags)
