@@ -441,23 +441,37 @@ namespace Win8Hottab
             }
         }
 
-        // Ends every other running copy of the named process.
+        // Ends every other running copy of the named program.
         public static bool Process_KillDuplicate(string processName)
         {
-            try
+            int iCurrent = Process.GetCurrentProcess().Id;
+            foreach (Process p in Process.GetProcesses())
             {
-                int iCurrent = Process.GetCurrentProcess().Id;
-                foreach (Process p in Process.GetProcessesByName(processName))
+                try
                 {
-                    if (p.Id != iCurrent)
+                    if (p.Id != iCurrent && ProgramName(p) == processName)
                         p.Kill();
                 }
-                return true;
+                catch
+                {
+                }
             }
-            catch
+            return true;
+        }
+
+        // Under Mono a program runs as "mono <exe>", so its name is that of the exe on its command line.
+        private static string ProgramName(Process p)
+        {
+            string sCmdline = "/proc/" + p.Id + "/cmdline";
+            if (Type.GetType("Mono.Runtime") != null && File.Exists(sCmdline))
             {
-                return false;
+                foreach (string sArg in File.ReadAllText(sCmdline).Split('\0'))
+                {
+                    if (sArg.EndsWith(".exe", StringComparison.OrdinalIgnoreCase))
+                        return Path.GetFileNameWithoutExtension(sArg);
+                }
             }
+            return p.ProcessName;
         }
 
         public static bool RunHotTabCam()
