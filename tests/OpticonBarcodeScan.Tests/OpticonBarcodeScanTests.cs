@@ -10,11 +10,35 @@ using Xunit;
 
 // OpticonBarcodeScan.exe under Mono with the simulated scanner (stubs/devices/opticon.py) on a pty
 // linked as COM5 in a fresh folder, its own HOME (registry) and the WM_BARCODE messages of the
-// user32 stand-in. One class: its tests run one after another, so one program at a time gets them.
-public class OpticonBarcodeScanTests
+// user32 stand-in. One class: its tests run one after another, so one program at a time gets them,
+// on an X display of their own, where no other test's window takes the keys or the messages.
+public class OpticonBarcodeScanTests : IClassFixture<OpticonBarcodeScanTests.OwnDisplay>
 {
     static readonly string Bin = Path.GetDirectoryName(typeof(OpticonBarcodeScanTests).Assembly.Location);
-    static readonly int WM_BARCODE = User32DLL.RegisterWindowMessage("WM_BARCODE");
+    static int WM_BARCODE;
+
+    public class OwnDisplay : IDisposable
+    {
+        readonly Process xvfb;
+
+        public OwnDisplay()
+        {
+            int n = 150;
+            while (File.Exists("/tmp/.X" + n + "-lock"))
+                n++;
+            xvfb = Process.Start(new ProcessStartInfo("sh", "-c \"exec Xvfb :" + n + " -screen 0 1280x800x24 -nolisten tcp 2>/dev/null\"") { UseShellExecute = false });
+            for (int i = 0; i < 100 && !File.Exists("/tmp/.X11-unix/X" + n); i++)
+                Thread.Sleep(100);
+            Environment.SetEnvironmentVariable("DISPLAY", ":" + n);
+            WM_BARCODE = User32DLL.RegisterWindowMessage("WM_BARCODE");
+        }
+
+        public void Dispose()
+        {
+            Process.Start("kill", xvfb.Id.ToString()).WaitForExit(); // TERM: Xvfb removes its lock
+            xvfb.WaitForExit(5000);
+        }
+    }
 
     readonly string dir = Path.Combine(Path.GetTempPath(), "opticon-" + Guid.NewGuid().ToString("N"));
     string Values => Path.Combine(dir, ".mono/registry/CurrentUser/software/hottab/values.xml");
