@@ -66,8 +66,7 @@ namespace Win8Hottab
         public const uint KEYEVENTF_KEYUP = 0x0002;
         public const uint HOTTAB_BATTERY_TEMPERATURE_VALUE_ERROR = 0xFFFF;
 
-        // Custom commands of the HotTab service (201 is PreHotTab's pause).
-        private const int HOTTAB_SERVICE_PAUSE = 201;
+        // Custom commands of the HotTab service (PreHotTab sends 201, pause).
         private const int HOTTAB_SERVICE_CONTINUE = 202;
         private const int HOTTAB_SERVICE_RESET = 203;
 
