@@ -96,7 +96,7 @@ public class CameraTests : IDisposable
     {
         form = FormCameraFullScreenParallel.SwitchFormCamera(registry);
         Pump(6000, () => Field<HotTabCamera>("cam") != null);
-        Pump(3500);
+        Pump(1500);   // the shutter lockout of an earlier window (static) runs out
     }
 
     string[] Files(string folder, string pattern)
