@@ -212,6 +212,8 @@ namespace Win8Hottab
             for (int i = 0; i < process.Length; i++)
             {
                 Process p = process[i];
+                // Mono reads a process name only when asked: one that ended after GetProcesses throws.
+                try {
                 if (p.ProcessName.Contains("Hottab_Win10")) p.Kill();
                 if (p.ProcessName.Contains("WinSet")) p.Kill();
                 if (p.ProcessName.Contains("ScannerManager")) p.Kill();
@@ -224,6 +226,7 @@ namespace Win8Hottab
                 if (p.ProcessName.Contains("M360Scan")) p.Kill();
                 if (p.ProcessName.Contains("UHF_RFID")) p.Kill();
                 if (p.ProcessName.Contains("UHFReader")) p.Kill();
+                } catch (InvalidOperationException) { }
 			}
         }
         //Kill Process if End Task
@@ -2291,8 +2294,10 @@ namespace Win8Hottab
 				Process p = process[i];
 				// Only the helper for the module that is not selected is killed, so the selected
 				// helper keeps running if it is already up.
+				try {
 				if ((!CheckExtModuleType.Equals(1)) && p.ProcessName.IndexOf("UHF_RFID") >= 0) p.Kill();
 				if ((!CheckExtModuleType.Equals(2)) && p.ProcessName.Contains("UHFReader")) p.Kill();
+				} catch (InvalidOperationException) { }
 			}
 
 			// Start that Module process
