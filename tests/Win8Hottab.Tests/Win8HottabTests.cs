@@ -1,0 +1,196 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Xunit;
+
+public class Win8HottabTests
+{
+    const int WM_POWERBROADCAST = 0x0218, WM_DISPLAYCHANGE = 0x7E, WM_CLOSE_HOTTAB = 0x8010,
+        WM_VOL_UP = 0x8025, WM_VOL_DOWN = 0x8026, WM_F1_S = 0x8031, WM_TRIGGER = 0x8046;
+    const int EC_AC_STATUS = 0x10, EC_DEVICE_POWER2 = 0x41, EC_BRIGHTNESS = 0x50;
+
+    // A program the F-key or slot runs: it leaves ran.txt in the bar's folder.
+    static string Script(Bar bar)
+    {
+        string script = Path.Combine(bar.Dir, "action.sh");
+        File.WriteAllText(script, "#!/bin/sh\ntouch \"" + Path.Combine(bar.Dir, "ran.txt") + "\"\n");
+        System.Diagnostics.Process.Start("chmod", "+x \"" + script + "\"").WaitForExit();
+        return script;
+    }
+
+    [Fact]
+    public void StartSeedsTheRegistryAndAppliesTheStoredBrightness()
+    {
+        using (var bar = new Bar("ACBrightnessLevel", "7").Start())
+        {
+            Assert.Equal("Calculator", bar.Reg("F1S"));
+            Assert.Equal("2", bar.Reg("BatteryBrightnessLevel"));
+            Assert.Equal(7, bar.Ec(EC_BRIGHTNESS));
+        }
+    }
+
+    [Fact]
+    public void CloseHottabShowsTheBarAndHidesItAgain()
+    {
+        using (var bar = new Bar().Start())
+        {
+            Func<string> opacity = () => bar.Run("/usr/bin/xprop", "-id " + bar.Window("FormMain") + " _NET_WM_WINDOW_OPACITY");
+            bar.Send(WM_CLOSE_HOTTAB, 0, 0);
+            Wait.Until(() => opacity().EndsWith("not found."), "the bar to show (fully opaque)");
+            bar.Send(WM_CLOSE_HOTTAB, 0, 0);
+            Wait.Until(() => opacity().EndsWith("= 0"), "the bar to hide");
+        }
+    }
+
+    [Fact]
+    public void FunctionKeyRunsTheStoredProgram()
+    {
+        using (var bar = new Bar())
+        {
+            bar.Set("F1S", Script(bar)).Start();
+            bar.Send(WM_F1_S, 0, 0);
+            Wait.Until(() => File.Exists(Path.Combine(bar.Dir, "ran.txt")), "the F1 program");
+        }
+    }
+
+    [Fact]
+    public void KeyLockDropsALockedKey()
+    {
+        using (var bar = new Bar())
+        {
+            bar.Set("F1S", Script(bar)).Start();
+            bar.Open("Setting");
+            bar.Click("Key  Lock");
+            Wait.Until(() => bar.Reg("NetworkKeylock") == "True", "the key lock");
+            bar.Send(WM_F1_S, 0, 0);
+            Thread.Sleep(3000);
+            Assert.False(File.Exists(Path.Combine(bar.Dir, "ran.txt")));
+        }
+    }
+
+    [Fact]
+    public void VolumeKeyMappedToBrightnessStepsTheLevel()
+    {
+        using (var bar = new Bar("ACBrightnessLevel", "5").Start())
+        {
+            bar.Open("Setting");
+            bar.Click("Brightness");
+            bar.Send(WM_VOL_UP, 0, 0);
+            Wait.Until(() => bar.Reg("ACBrightnessLevel") == "6", "the AC level 6");
+            Assert.Equal(6, bar.Ec(EC_BRIGHTNESS));
+        }
+    }
+
+    [Fact]
+    public void VolumeKeyStepsTheVolume()
+    {
+        using (var bar = new Bar())
+        {
+            string volume = Path.Combine(bar.Dir, ".winmm-volume");
+            File.WriteAllText(volume, "7FFF7FFF\n");
+            bar.Start().Send(WM_VOL_DOWN, 0, 0);
+            Wait.Until(() => File.ReadAllText(volume).Trim() == "66666666", "volume level 4");
+        }
+    }
+
+    [Fact]
+    public void ShortcutSlotRunsItsProgram()
+    {
+        using (var bar = new Bar())
+        {
+            bar.Set("PicIconBox0", Script(bar)).Start();
+            bar.Open("Shortcuts");
+            bar.Click("action");
+            Wait.Until(() => File.Exists(Path.Combine(bar.Dir, "ran.txt")), "the slot's program");
+        }
+    }
+
+    [Fact]
+    public void PowerSourceSwitchAppliesTheLevelOfTheNewSource()
+    {
+        using (var bar = new Bar("ACBrightnessLevel", "7", "BatteryBrightnessLevel", "3").Start())
+        {
+            bar.Ec(EC_AC_STATUS, 0x12);
+            bar.Send(WM_POWERBROADCAST, 10, 0);
+            Wait.Until(() => bar.Ec(EC_BRIGHTNESS) == 3, "the battery level");
+            bar.Ec(EC_AC_STATUS, 0x13);
+            bar.Send(WM_POWERBROADCAST, 10, 0);
+            Wait.Until(() => bar.Ec(EC_BRIGHTNESS) == 7, "the AC level");
+        }
+    }
+
+    [Fact]
+    public void ResumeAppliesTheStoredBrightnessAgain()
+    {
+        using (var bar = new Bar("ACBrightnessLevel", "7").Start())
+        {
+            bar.Send(WM_POWERBROADCAST, 4, 0);
+            bar.Ec(EC_BRIGHTNESS, 1);
+            bar.Send(WM_POWERBROADCAST, 7, 0);
+            Wait.Until(() => bar.Ec(EC_BRIGHTNESS) == 7, "the stored level");
+        }
+    }
+
+    [Fact]
+    public void DisplayChangeStoresTheOrientation()
+    {
+        using (var bar = new Bar("RotationState", "3").Start())
+        {
+            bar.Send(WM_DISPLAYCHANGE, 0, 0);
+            Wait.Until(() => bar.Reg("RotationState") == "0", "RotationState 0");
+        }
+    }
+
+    [Fact]
+    public void TriggerReachesTheScannerAsWM_BARCODE()
+    {
+        var scanner = Listener.Open("WM_BARCODE");
+        using (var bar = new Bar())
+        {
+            bar.Ec(EC_DEVICE_POWER2, 0x01);
+            File.WriteAllText(Path.Combine(bar.Dir, "COM5"), "");
+            bar.Start();
+            bar.Send(WM_TRIGGER, 0, 0);
+            Wait.Until(() => scanner.Received() == "4,1", "WM_BARCODE (4,1)");
+        }
+    }
+
+    // updater.ini beside the exe points the check at a page on this machine.
+    [Theory]
+    [InlineData("9.1.2", "0,9 1,1 2,2 4,1")]
+    [InlineData("1.0.0.0", "4,0")]
+    public void UpdateCheckReportsANewerVersionOrUpToDate(string version, string expected)
+    {
+        var http = new TcpListener(IPAddress.Loopback, 0);
+        http.Start();
+        int port = ((IPEndPoint)http.LocalEndpoint).Port;
+        new Thread(() =>
+        {
+            byte[] page = Encoding.ASCII.GetBytes("[UPDATE]\r\nVersion=" + version + "\r\n");
+            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: " + page.Length + "\r\n\r\n");
+            while (true)
+                using (var client = http.AcceptTcpClient())
+                using (var stream = client.GetStream())
+                {
+                    stream.Read(new byte[4096], 0, 4096);
+                    stream.Write(head, 0, head.Length);
+                    stream.Write(page, 0, page.Length);
+                }
+        }) { IsBackground = true }.Start();
+        File.WriteAllText(Path.Combine(Bar.Bin, "updater.ini"), "[General]\nURL=http://127.0.0.1:" + port + "/update.ini\n");
+        var listener = Listener.Open("WM_UPDATE");
+        using (var bar = new Bar("CHECK_UPDATE", "TRUE").Start())
+        {
+            bar.Open("Setting");
+            // The page checks more than once as it loads; each check sends the same messages.
+            Wait.Until(() => listener.Received().Contains("4,"), "WM_UPDATE");
+            Thread.Sleep(1000);
+            Assert.Equal(expected, string.Join(" ", listener.Received().Split(' ').Distinct()));
+        }
+        http.Stop();
+    }
+}
