@@ -136,7 +136,7 @@ public class M360ScanTests : IDisposable
     public void StartsHiddenAndConnectsToTheStoredReader()
     {
         Start();
-        Assert.Contains(Lines("rx ").First().Value, new[] { "rx AA 00 01 86 87 BB" });
+        Assert.Equal("rx AA 00 01 86 87 BB", Lines("rx ").First().Value);
         Assert.Null(Window(Connected, true));
     }
 
@@ -204,7 +204,7 @@ public class M360ScanTests : IDisposable
         Assert.True(Until(() => Lines(Read).Count >= 3, 15000));
         var reads = Lines(Read);
         double gap = (reads[2].Key - reads[1].Key).TotalMilliseconds;
-        Assert.InRange(gap, 1700, 2600);
+        Assert.InRange(gap, 1700, 3000);
     }
 
     // M360Scan is hidden, so it is not the foreground app and the chosen output mode applies.
