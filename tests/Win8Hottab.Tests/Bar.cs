@@ -17,6 +17,8 @@ class Bar : IDisposable
     Process process;
 
     readonly List<string> registry = new List<string>();
+    readonly Dictionary<string, string> environment = new Dictionary<string, string>();
+    string app = Bin;
 
     // AC plugged in, touch supported, battery 1 present at 80 %, 25 °C.
     public Bar(params string[] values)
@@ -56,6 +58,27 @@ class Bar : IDisposable
     public void EcWord(int address, int value) { Run("ecspace", "setw " + address + " " + value); }
     public int Ec(int address) { return int.Parse(Run("ecspace", "get " + address)); }
 
+    public Bar Env(string name, string value)
+    {
+        environment[name] = value;
+        return this;
+    }
+
+    // Another tablet: the bar runs from a copy of its files with these HottabCfg.ini keys changed.
+    public Bar Config(params string[] keyValues)
+    {
+        app = Path.Combine(Dir, "app");
+        Directory.CreateDirectory(app);
+        foreach (string file in Directory.GetFiles(Bin))
+            if (file.EndsWith(".so") || Array.IndexOf(new[] { "Win8Hottab.exe", "Win8Hottab.exe.config", "DirectShowLib.dll", "WindowsStandIn.dll", "TabletWMI.ini" }, Path.GetFileName(file)) >= 0)
+                File.Copy(file, Path.Combine(app, Path.GetFileName(file)));
+        string cfg = File.ReadAllText(Path.Combine(Bin, "HottabCfg.ini"));
+        for (int i = 0; i < keyValues.Length; i += 2)
+            cfg = System.Text.RegularExpressions.Regex.Replace(cfg, "(?m)^" + keyValues[i] + "=.*$", keyValues[i] + "=" + keyValues[i + 1]);
+        File.WriteAllText(Path.Combine(app, "HottabCfg.ini"), cfg);
+        return this;
+    }
+
     public Bar Start()
     {
         string key = Path.Combine(Dir, ".mono/registry/CurrentUser/software/hottab");
@@ -64,10 +87,12 @@ class Bar : IDisposable
         for (int i = 0; i < registry.Count; i += 2)
             xml.Append("<value name=\"" + registry[i] + "\" type=\"string\">" + SecurityElementEscape(registry[i + 1]) + "</value>\n");
         File.WriteAllText(Path.Combine(key, "values.xml"), xml.Append("</values>\n").ToString());
-        var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, "Win8Hottab.exe") + "\"") { WorkingDirectory = Dir, UseShellExecute = false };
+        var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(app, "Win8Hottab.exe") + "\"") { WorkingDirectory = Dir, UseShellExecute = false };
         psi.EnvironmentVariables["HOME"] = Dir;
         psi.EnvironmentVariables["MONO_IOMAP"] = "all";
         psi.EnvironmentVariables["WMIO2_EC_FILE"] = Path.Combine(Dir, "WMIO2.ec");
+        foreach (var pair in environment)
+            psi.EnvironmentVariables[pair.Key] = pair.Value;
         process = Process.Start(psi);
         Wait.Until(() => Reg("Version") != null && Window("FormMain") != "", "the bar's window");
         Thread.Sleep(1500);

@@ -10,8 +10,9 @@ using Xunit;
 public class Win8HottabTests
 {
     const int WM_POWERBROADCAST = 0x0218, WM_DISPLAYCHANGE = 0x7E, WM_CLOSE_HOTTAB = 0x8010,
-        WM_VOL_UP = 0x8025, WM_VOL_DOWN = 0x8026, WM_F1_S = 0x8031, WM_TRIGGER = 0x8046;
-    const int EC_AC_STATUS = 0x10, EC_DEVICE_POWER2 = 0x41, EC_BRIGHTNESS = 0x50;
+        WM_DEVICECHANGE = 0x0219, WM_VOL_UP = 0x8025, WM_BATTERY = 0x803C, WM_VOL_DOWN = 0x8026, WM_F1_S = 0x8031, WM_TRIGGER = 0x8046;
+    const int EC_AC_STATUS = 0x10, EC_BATTERY1_REMAINING = 0x20, EC_BATTERY1_TEMPERATURE = 0x2A, EC_DEVICE_POWER2 = 0x41,
+        EC_BRIGHTNESS = 0x50, EC_LIGHT_SENSOR = 0x52, EC_DOCKING_VGA = 0x68, EC_ACCELEROMETER = 0x70;
 
     // A program the F-key or slot runs: it leaves ran.txt in the bar's folder.
     static string Script(Bar bar)
@@ -73,7 +74,7 @@ public class Win8HottabTests
     }
 
     [Fact]
-    public void VolumeKeyMappedToBrightnessStepsTheLevel()
+    public void VolumeKeyMappedToBrightnessStepsTheLevelInThePopupWithAuto()
     {
         using (var bar = new Bar("ACBrightnessLevel", "5").Start())
         {
@@ -82,6 +83,10 @@ public class Win8HottabTests
             bar.Send(WM_VOL_UP, 0, 0);
             Wait.Until(() => bar.Reg("ACBrightnessLevel") == "6", "the AC level 6");
             Assert.Equal(6, bar.Ec(EC_BRIGHTNESS));
+            Assert.Equal(1, bar.Ec(EC_LIGHT_SENSOR));
+            bar.Click("AUTO");
+            Wait.Until(() => bar.Reg("AutoBrightnessCtrl") == "False", "AUTO off");
+            Assert.Equal(0, bar.Ec(EC_LIGHT_SENSOR));
         }
     }
 
@@ -156,6 +161,65 @@ public class Win8HottabTests
             bar.Start();
             bar.Send(WM_TRIGGER, 0, 0);
             Wait.Until(() => scanner.Received() == "4,1", "WM_BARCODE (4,1)");
+        }
+    }
+
+    [Fact]
+    public void DeviceChangeTurnsTheDockedVGAOutputOn()
+    {
+        using (var bar = new Bar().Start())
+        {
+            bar.Ec(EC_DOCKING_VGA, 0x01);
+            bar.Send(WM_DEVICECHANGE, 7, 0);
+            Wait.Until(() => bar.Ec(EC_DOCKING_VGA) == 0x03, "the docking VGA output on");
+        }
+    }
+
+    [Fact]
+    public void HotBatteryShowsTheShutdownCountdown()
+    {
+        using (var bar = new Bar().Start())
+        {
+            bar.EcWord(EC_BATTERY1_TEMPERATURE, 3381);
+            for (int i = 0; i < 3; i++)
+                bar.Send(WM_BATTERY, 0, 0);
+            Wait.Until(() => bar.Window("FormTouchMode") != "", "the thermal message");
+        }
+    }
+
+    // Low-battery tips belong to the tablet with a large and a small battery used on DC only.
+    [Fact]
+    public void LowBatteryCapsTheBrightness()
+    {
+        using (var bar = new Bar("BatteryBrightnessLevel", "8").Config("BatteryType", "3"))
+        {
+            bar.Ec(EC_AC_STATUS, 0x12);
+            bar.EcWord(EC_BATTERY1_REMAINING, 200);
+            bar.Start();
+            Wait.Until(() => bar.Ec(EC_BRIGHTNESS) == 3, "brightness capped at 30 %");
+            Assert.Equal("3", bar.Reg("BatteryBrightnessLevel"));
+        }
+    }
+
+    // On Windows 7 with a sensor hub the rotation page turns the display as the tablet is turned.
+    [Fact]
+    public void AutoRotationFollowsTheAccelerometer()
+    {
+        using (var bar = new Bar().Config("SensorHubExist", "1"))
+        {
+            string wmi = Path.Combine(bar.Dir, "TabletWMI.ini");
+            File.WriteAllText(wmi, File.ReadAllText(Path.Combine(Bar.Bin, "TabletWMI.ini")).Replace("Version=10.0.17763", "Version=6.1.7601"));
+            bar.Env("WMI_DATA_FILE", wmi).Start();
+            bar.Ec(EC_ACCELEROMETER, 60);
+            bar.Ec(EC_ACCELEROMETER + 1, 0);
+            try
+            {
+                Wait.Until(() => bar.Reg("RotationState") == "1", "RotationState 1 (90 degrees)");
+            }
+            finally
+            {
+                bar.Run("/usr/bin/xprop", "-root -remove _WIN_DISPLAY_ORIENTATION");
+            }
         }
     }
 
