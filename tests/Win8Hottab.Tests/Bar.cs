@@ -79,7 +79,9 @@ class Bar : IDisposable
         return this;
     }
 
-    public Bar Start()
+    public string App { get { return app; } }
+
+    public void Launch()
     {
         string key = Path.Combine(Dir, ".mono/registry/CurrentUser/software/hottab");
         Directory.CreateDirectory(key);
@@ -94,6 +96,11 @@ class Bar : IDisposable
         foreach (var pair in environment)
             psi.EnvironmentVariables[pair.Key] = pair.Value;
         process = Process.Start(psi);
+    }
+
+    public Bar Start()
+    {
+        Launch();
         Wait.Until(() => Reg("Version") != null && Window("FormMain") != "", "the bar's window");
         Thread.Sleep(1500);
         return this;

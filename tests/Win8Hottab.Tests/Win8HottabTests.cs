@@ -10,9 +10,9 @@ using Xunit;
 public class Win8HottabTests
 {
     const int WM_POWERBROADCAST = 0x0218, WM_DISPLAYCHANGE = 0x7E, WM_CLOSE_HOTTAB = 0x8010,
-        WM_DEVICECHANGE = 0x0219, WM_VOL_UP = 0x8025, WM_BATTERY = 0x803C, WM_VOL_DOWN = 0x8026, WM_F1_S = 0x8031, WM_TRIGGER = 0x8046;
+        WM_DEVICECHANGE = 0x0219, WM_VOL_UP = 0x8025, WM_BATTERY = 0x803C, WM_VOL_DOWN = 0x8026, WM_F1_S = 0x8031, WM_F1_L = 0x8032, WM_TRIGGER = 0x8046;
     const int EC_AC_STATUS = 0x10, EC_BATTERY1_REMAINING = 0x20, EC_BATTERY1_TEMPERATURE = 0x2A, EC_DEVICE_POWER2 = 0x41,
-        EC_BRIGHTNESS = 0x50, EC_LIGHT_SENSOR = 0x52, EC_DOCKING_VGA = 0x68, EC_ACCELEROMETER = 0x70;
+        EC_BRIGHTNESS = 0x50, EC_LIGHT_SENSOR = 0x52, EC_TOUCH_MODE = 0x60, EC_DOCKING_VGA = 0x68, EC_ACCELEROMETER = 0x70;
 
     // A program the F-key or slot runs: it leaves ran.txt in the bar's folder.
     static string Script(Bar bar)
@@ -31,6 +31,17 @@ public class Win8HottabTests
             Assert.Equal("Calculator", bar.Reg("F1S"));
             Assert.Equal("2", bar.Reg("BatteryBrightnessLevel"));
             Assert.Equal(7, bar.Ec(EC_BRIGHTNESS));
+        }
+    }
+
+    [Fact]
+    public void MissingConfigurationIsReported()
+    {
+        using (var bar = new Bar().Config())
+        {
+            File.Delete(Path.Combine(bar.App, "HottabCfg.ini"));
+            bar.Launch();
+            Wait.Until(() => bar.Window("Warning") != "", "the warning");
         }
     }
 
@@ -55,6 +66,19 @@ public class Win8HottabTests
             bar.Set("F1S", Script(bar)).Start();
             bar.Send(WM_F1_S, 0, 0);
             Wait.Until(() => File.Exists(Path.Combine(bar.Dir, "ran.txt")), "the F1 program");
+        }
+    }
+
+    // With a touch controller that takes modes, F1 long press defaults to the next touch mode.
+    [Fact]
+    public void FunctionKeyLongPressSwitchesTheTouchMode()
+    {
+        using (var bar = new Bar().Start())
+        {
+            bar.Send(WM_F1_L, 0, 0);
+            Wait.Until(() => bar.Reg("TouchMode") == "1", "touch mode 1");
+            Assert.Equal(1, bar.Ec(EC_TOUCH_MODE));
+            Assert.NotEqual("", bar.Window("FormTouchMode"));
         }
     }
 
