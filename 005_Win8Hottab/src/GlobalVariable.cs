@@ -56,7 +56,7 @@ namespace GlobalVar
             public bool PackagePowerControl;
         }
 
-        public static string HottabCfgPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "HottabCfg.ini");
+        private static string HottabCfgPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "HottabCfg.ini");
 
         #region Configuration (HottabCfg.ini)
         public static uint OemSpecialVersion = 0;
