@@ -152,6 +152,25 @@ class Bar : IDisposable
     }
 }
 
+// The tests run on an X display of their own, so that no other program's window takes their
+// messages, broadcasts or clicks.
+public class OwnDisplay
+{
+    // The server ends after this process: the forms of Listener keep their connection to it
+    // until then.
+    public OwnDisplay()
+    {
+        int n = 170;
+        while (File.Exists("/tmp/.X" + n + "-lock"))
+            n++;
+        string watch = "Xvfb :" + n + " -screen 0 1280x800x24 -nolisten tcp 2>/dev/null & while kill -0 " + Process.GetCurrentProcess().Id + " 2>/dev/null; do sleep 1; done; kill $!";
+        Process.Start(new ProcessStartInfo("sh", "-c \"" + watch + "\"") { UseShellExecute = false });
+        for (int i = 0; i < 100 && !File.Exists("/tmp/.X11-unix/X" + n); i++)
+            Thread.Sleep(100);
+        Environment.SetEnvironmentVariable("DISPLAY", ":" + n);
+    }
+}
+
 // A top-level window that records the broadcasts of one registered message, as another program would.
 class Listener : Form
 {

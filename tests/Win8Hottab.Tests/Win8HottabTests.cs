@@ -7,7 +7,7 @@ using System.Text;
 using System.Threading;
 using Xunit;
 
-public class Win8HottabTests
+public class Win8HottabTests : IClassFixture<OwnDisplay>
 {
     const int WM_POWERBROADCAST = 0x0218, WM_DISPLAYCHANGE = 0x7E, WM_CLOSE_HOTTAB = 0x8010,
         WM_DEVICECHANGE = 0x0219, WM_VOL_UP = 0x8025, WM_BATTERY = 0x803C, WM_VOL_DOWN = 0x8026, WM_F1_S = 0x8031, WM_F1_L = 0x8032, WM_TRIGGER = 0x8046;
