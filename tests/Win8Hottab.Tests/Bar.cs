@@ -149,6 +149,7 @@ class Bar : IDisposable
             process.Kill();
             process.WaitForExit();
         }
+        Directory.Delete(Dir, true);
     }
 }
 
