@@ -13,7 +13,7 @@ namespace Win8Hottab
     {
         private int timeOutCount;
 
-        private System.Windows.Forms.Label labelMsg;
+        protected System.Windows.Forms.Label labelMsg;
         private System.Windows.Forms.Timer timeOutCounter;
         private System.Windows.Forms.Panel panel1;
         private System.ComponentModel.IContainer components = null;
