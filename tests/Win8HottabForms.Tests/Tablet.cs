@@ -112,7 +112,18 @@ public class Tablet : IDisposable
         Thread.Sleep(1000);
         string w = Xdo("search --onlyvisible --name \"^" + name + "$\"").Split('\n')[0];
         Assert(w != "", name + " is not on screen");
+        // Forms hidden with Opacity 0 stay mapped on X: the form holding the window goes on top first.
+        string top = w;
+        for (string tree; !(tree = Run("xwininfo", "-tree -id " + top)).Contains("Parent window id: " + Hex(tree, "Root"));)
+            top = Hex(tree, "Parent");
+        Xdo("windowraise " + top);
         Xdo("mousemove --window " + w + " 5 5 click 1");
+    }
+
+    static string Hex(string xwininfo, string which)
+    {
+        string line = xwininfo.Split('\n').First(l => l.Contains(which + " window id:"));
+        return line.Substring(line.IndexOf("0x")).Split(' ')[0];
     }
 
     public int Ec(int address) { return int.Parse(Run(Path.Combine(Bin, "ecspace"), "get " + address)); }
