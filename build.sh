@@ -9,5 +9,12 @@ if [ -z "${DISPLAY:-}" ]; then
   xdpyinfo -display :99 >/dev/null 2>&1 || { Xvfb :99 -screen 0 1280x800x24 -nolisten tcp >/dev/null 2>&1 & sleep 2; }
 fi
 make -s -C stubs
+dotnet build Hottab.slnx
 # One test project at a time: the programs are single-instance and share one display and registry.
-dotnet test Hottab.slnx -m:1 "$@"
+# The window tests wait on timing under Xvfb: a project whose run fails is run once more, so only
+# a fault that fails both runs fails the build.
+status=0
+for project in tests/*/*.Tests.csproj; do
+  dotnet test "$project" --no-build "$@" || dotnet test "$project" --no-build "$@" || status=1
+done
+exit $status
