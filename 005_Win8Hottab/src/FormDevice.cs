@@ -98,16 +98,16 @@ namespace Win8Hottab
             // their own condition.
             panelCamera.Visible = GlobalVariable.Device.Camera.Active;
             if (GlobalVariable.Device.Camera.Active)
-                ShowState(panelCamera, labelCameraState, GetDevicePower(GlobalVariable.Device.Camera.Device, GlobalVariable.Device.Camera.BitSel), ref iTop);
+                ShowState(panelCamera, labelCameraState, GetDevicePower(GlobalVariable.Device.Camera), ref iTop);
 
             panelCameraFront.Visible = GlobalVariable.Device.CameraFront.Active;
             if (GlobalVariable.Device.CameraFront.Active)
-                ShowState(panelCameraFront, labelCameraFrontState, GetDevicePower(GlobalVariable.Device.CameraFront.Device, GlobalVariable.Device.CameraFront.BitSel), ref iTop);
+                ShowState(panelCameraFront, labelCameraFrontState, GetDevicePower(GlobalVariable.Device.CameraFront), ref iTop);
 
             panelBarCode.Visible = GlobalVariable.Device.BarCode.Active;
             if (GlobalVariable.Device.BarCode.Active)
             {
-                bOn = GetDevicePower(GlobalVariable.Device.BarCode.Device, GlobalVariable.Device.BarCode.BitSel);
+                bOn = GetDevicePower(GlobalVariable.Device.BarCode);
                 registryHandler.RegistryWrite("NetworkBarCode", bOn.ToString());
                 ShowState(panelBarCode, labelBarCodeState, bOn, ref iTop);
             }
@@ -115,14 +115,14 @@ namespace Win8Hottab
             panelRFID.Visible = GlobalVariable.Device.RFID.Active;
             if (GlobalVariable.Device.RFID.Active)
             {
-                bOn = GetDevicePower(GlobalVariable.Device.RFID.Device, GlobalVariable.Device.RFID.BitSel);
+                bOn = GetDevicePower(GlobalVariable.Device.RFID);
                 registryHandler.RegistryWrite("NetworkRFID", bOn.ToString());
                 ShowState(panelRFID, labelRFIDState, bOn, ref iTop);
             }
 
             panelUsb.Visible = GlobalVariable.Device.Usb.Active;
             if (GlobalVariable.Device.Usb.Active)
-                ShowState(panelUsb, labelUsbState, GetDevicePower(GlobalVariable.Device.Usb.Device, GlobalVariable.Device.Usb.BitSel), ref iTop);
+                ShowState(panelUsb, labelUsbState, GetDevicePower(GlobalVariable.Device.Usb), ref iTop);
 
             panelTouchMode.Visible = isTouchModeShown;
             if (isTouchModeShown)
@@ -149,32 +149,37 @@ namespace Win8Hottab
         /// <summary>
         /// Power bit of a module: register 1 (GetDevice) or 2 (GetDevice2), masked with BitSel.
         /// </summary>
-        bool GetDevicePower(int iDevice, byte bitSel)
+        bool GetDevicePower(GlobalVariable.DeviceItem device)
         {
             byte power = 0;
-            if (iDevice == 1)
+            if (device.Device == 1)
                 HotTabDLL.GetDevice(out power);
-            else if (iDevice == 2)
+            else if (device.Device == 2)
                 HotTabDLL.GetDevice2(out power);
-            return (power & bitSel) != 0;
+            return (power & device.BitSel) != 0;
         }
 
         /// <summary>
-        /// Switches one bit and writes the register back, so the other modules keep their power.
+        /// Switches the module's bit and writes the register back, so the other modules keep their
+        /// power; returns the new state.
         /// </summary>
-        void SetDevicePower(int iDevice, byte bitSel, bool bOn)
+        bool ToggleDevicePower(GlobalVariable.DeviceItem device)
         {
             byte power = 0;
-            if (iDevice == 1)
+            bool bOn = false;
+            if (device.Device == 1)
             {
                 HotTabDLL.GetDevice(out power);
-                HotTabDLL.SetDevice(bOn ? (byte)(power | bitSel) : (byte)(power & ~bitSel));
+                bOn = (power & device.BitSel) == 0;
+                HotTabDLL.SetDevice(bOn ? (byte)(power | device.BitSel) : (byte)(power & ~device.BitSel));
             }
-            else if (iDevice == 2)
+            else if (device.Device == 2)
             {
                 HotTabDLL.GetDevice2(out power);
-                HotTabDLL.SetDevice2(bOn ? (byte)(power | bitSel) : (byte)(power & ~bitSel));
+                bOn = (power & device.BitSel) == 0;
+                HotTabDLL.SetDevice2(bOn ? (byte)(power | device.BitSel) : (byte)(power & ~device.BitSel));
             }
+            return bOn;
         }
 
         /// <summary>
@@ -186,31 +191,24 @@ namespace Win8Hottab
             Control control = sender as Control;
             if (!(control is Panel))
                 control = control.Parent;
-            bool bOn;
 
             switch (control.Name)
             {
                 case "panelCamera":
-                    bOn = !GetDevicePower(GlobalVariable.Device.Camera.Device, GlobalVariable.Device.Camera.BitSel);
-                    SetDevicePower(GlobalVariable.Device.Camera.Device, GlobalVariable.Device.Camera.BitSel, bOn);
+                    ToggleDevicePower(GlobalVariable.Device.Camera);
                     break;
                 case "panelCameraFront":
-                    bOn = !GetDevicePower(GlobalVariable.Device.CameraFront.Device, GlobalVariable.Device.CameraFront.BitSel);
-                    SetDevicePower(GlobalVariable.Device.CameraFront.Device, GlobalVariable.Device.CameraFront.BitSel, bOn);
+                    ToggleDevicePower(GlobalVariable.Device.CameraFront);
                     break;
                 case "panelBarCode":
-                    bOn = !GetDevicePower(GlobalVariable.Device.BarCode.Device, GlobalVariable.Device.BarCode.BitSel);
-                    SetDevicePower(GlobalVariable.Device.BarCode.Device, GlobalVariable.Device.BarCode.BitSel, bOn);
+                    ToggleDevicePower(GlobalVariable.Device.BarCode);
                     break;
                 case "panelRFID":
-                    bOn = !GetDevicePower(GlobalVariable.Device.RFID.Device, GlobalVariable.Device.RFID.BitSel);
-                    SetDevicePower(GlobalVariable.Device.RFID.Device, GlobalVariable.Device.RFID.BitSel, bOn);
                     // M360Scan's power message: PowerControl (5), lParam 1 on / 0 off.
-                    HotTabDLL.SendNotifyMessage(0xffff, FormMain.msg_rfid, 5, bOn ? 1 : 0);
+                    HotTabDLL.SendNotifyMessage(0xffff, FormMain.msg_rfid, 5, ToggleDevicePower(GlobalVariable.Device.RFID) ? 1 : 0);
                     break;
                 case "panelUsb":
-                    bOn = !GetDevicePower(GlobalVariable.Device.Usb.Device, GlobalVariable.Device.Usb.BitSel);
-                    SetDevicePower(GlobalVariable.Device.Usb.Device, GlobalVariable.Device.Usb.BitSel, bOn);
+                    ToggleDevicePower(GlobalVariable.Device.Usb);
                     break;
                 case "panelTouchMode":
                     // Next mode 0 -> 1 -> 2 -> 0; FormMain stores it on the TOUCH_MODEn_EVENT

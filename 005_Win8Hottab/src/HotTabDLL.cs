@@ -171,6 +171,14 @@ namespace Win8Hottab
         #endregion
 
         #region EC
+        private static bool ReadECByte(uint uiAddress, out byte bValue)
+        {
+            uint uiValue;
+            bool bResult = WinIO_ReadFromECSpace(uiAddress, out uiValue);
+            bValue = (byte)uiValue;
+            return bResult;
+        }
+
         private static bool ReadECWord(uint uiAddress, out uint uiValue)
         {
             uint low, high;
@@ -229,18 +237,12 @@ namespace Win8Hottab
 
         public static bool GetDevice(out byte bDevice)
         {
-            uint uiValue;
-            bool bResult = WinIO_ReadFromECSpace(EC_DEVICE_POWER, out uiValue);
-            bDevice = (byte)uiValue;
-            return bResult;
+            return ReadECByte(EC_DEVICE_POWER, out bDevice);
         }
 
         public static bool GetDevice2(out byte bDevice)
         {
-            uint uiValue;
-            bool bResult = WinIO_ReadFromECSpace(EC_DEVICE_POWER2, out uiValue);
-            bDevice = (byte)uiValue;
-            return bResult;
+            return ReadECByte(EC_DEVICE_POWER2, out bDevice);
         }
 
         public static bool SetDevice(byte bDevice)
@@ -260,10 +262,7 @@ namespace Win8Hottab
 
         public static bool GetBatteryCurrentDischarge(out byte bBattery)
         {
-            uint uiValue;
-            bool bResult = WinIO_ReadFromECSpace(EC_BATTERY_DISCHARGE, out uiValue);
-            bBattery = (byte)uiValue;
-            return bResult;
+            return ReadECByte(EC_BATTERY_DISCHARGE, out bBattery);
         }
 
         public static bool GetBattery1RemainingCapacity(out uint uiValue) { return ReadECWord(EC_BATTERY1 + EC_BAT_REMAINING_CAPACITY, out uiValue); }
