@@ -167,9 +167,9 @@ public class OpticonBarcodeScanTests : IClassFixture<OpticonBarcodeScanTests.Own
 
     [Theory]
     [InlineData("KEYBOARD", "4901234567894", "^.{0,6}", "P49-123S\t\n")]
-    [InlineData("UI", "4901234567894", ".{0,4}$", "P894\0S\t\r")]
+    [InlineData("UI", "4901234567894", ".{0,4}$", "P7894S\t\r")]
     // 00 41 42 0D: the leading 0 byte is skipped and the read still ends with CR.
-    [InlineData("COM", @"\x00AB", "", "50 41 42 00 53 09 0d")]
+    [InlineData("COM", @"\x00AB", "", "50 41 42 53 09 0d")]
     public void BroadcastTriggerOutputsTheFormattedScan(string output, string barcode, string filter, string expected)
     {
         Seed("isBarcodeConnected", "True", "OpticonBarcodeScan_DataOutput", output, "OpticonBarcodeScan_OutputPortName", "6",

@@ -445,9 +445,8 @@ namespace OpticonBarcodeScan
                 {
                     if (!bCheckVersion && !bInitBarcodeRunning)
                     {
-                        // Turns CR into NUL rather than removing it, so the string still holds a
-                        // '\0' that is typed as a Unicode key.
-                        msg2 = msg2.Replace('\x000D', '\x0000');
+                        // Drops the CR that ends the scan; Enter and Tab come from the format options.
+                        msg2 = msg2.Replace("\r", "");
                         SendEmulateKeyboardInput(msg2);
                         msg2 = "";
                     }
