@@ -418,7 +418,7 @@ namespace Win8Hottab
             System.Drawing.Rectangle area = Screen.PrimaryScreen.WorkingArea;
             form.Width = iWidth;
             form.Height = area.Height;
-            form.Location = new System.Drawing.Point(area.Right - iWidth, area.Top);
+            form.Location = new System.Drawing.Point(area.Right - form.Width, area.Top);
         }
         #endregion
 
