@@ -2279,7 +2279,7 @@ namespace Win8Hottab
 			string sRes = "";
 			registryHandler.RegistryRead("UHF_ExtModuleType", ref sRes);
 			// Extension module type 2 stays 2. Every other value is treated as 1.
-			if (GlobalVariable.ExtModuleType == 2) CheckExtModuleType = 2;
+			if (sRes == "2") CheckExtModuleType = 2;
 			else CheckExtModuleType = 1;
 		}
 
