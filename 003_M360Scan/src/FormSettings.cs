@@ -24,8 +24,8 @@ namespace M360Scan
     public class FormSettings : Form
     {
         /// <summary>
-        /// Filled by FormRegexPresets. PresetsBtn_Click copies it into the read-only filter box
-        /// once that dialog closes.
+        /// Filled by FormRegexPresets. PresetsBtn_Click puts the filter box's text in it before that
+        /// dialog opens and copies it back into the read-only box once it closes.
         /// </summary>
         public static string sPresets = "";
 
@@ -95,12 +95,12 @@ namespace M360Scan
 
         private void PresetsBtn_Click(object sender, EventArgs e)
         {
+            sPresets = RegexFilterTextBox.Text;
             FormRegexPresets FormRegexPresetsDlg = new FormRegexPresets();
             FormRegexPresetsDlg.ShowDialog();
 
-            // Copied whether or not a preset was picked, so sPresets must already hold the wanted
-            // filter when ShowDialog returns. The filter box is read-only, so this is the only way
-            // to edit it here.
+            // Copied whether or not a preset was picked: Cancel leaves sPresets as the box's text.
+            // The filter box is read-only, so this is the only way to edit it here.
             RegexFilterTextBox.Text = sPresets;
         }
 

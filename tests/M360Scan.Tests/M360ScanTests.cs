@@ -246,7 +246,7 @@ public class M360ScanTests : IDisposable
     [Fact]
     public void SettingsAndAPresetFilterShapeTheOutput()
     {
-        Start("", true, "M360_DataOutput", "COM", "M360_OutputPortName", "5");
+        Start("", true, "M360_DataOutput", "COM", "M360_OutputPortName", "5", "M360_RegexFilter", "{0,6}$");
         Click(Show(), 233 + 304 + 48, 14 + 109 + 16);
         string settings = null;
         Assert.True(Until(() => (settings = Window("Keyboard Wedge Configuration")) != null));
@@ -265,16 +265,22 @@ public class M360ScanTests : IDisposable
         string presets = null;
         Assert.True(Until(() => (presets = Window("Regex Filter Presets")) != null));
         Thread.Sleep(500);
-        Click(presets, 40, 105);
+        // Cancel keeps the stored "last 6", which the dialog shows again when reopened.
+        Click(presets, 365, 220);
+        Assert.True(Until(() => Window("Regex Filter Presets") == null));
+        Click(settings, 670, 203);
+        Assert.True(Until(() => (presets = Window("Regex Filter Presets")) != null));
+        Thread.Sleep(500);
+        Click(presets, 40, 65);
         Click(presets, 139, 167);
         Click(presets, 139, 167);
         Click(presets, 246, 210);
         Click(settings, 498, 446);
-        Assert.Equal("{0,6}$", Reg("M360_RegexFilter"));
+        Assert.Equal("^.{0,4}", Reg("M360_RegexFilter"));
         lock (reader) reader.Clear();
         Message(1);
-        // Last 6 of 04A1B2C3, A1 -> xy, prefix, suffix, Tab, CR.
-        Assert.True(Until(() => ComOutput().StartsWith("ID:xyB2C3;\t\r")), ComOutput());
+        // First 4 of 04A1B2C3, A1 -> xy, prefix, suffix, Tab, CR.
+        Assert.True(Until(() => ComOutput().StartsWith("ID:04xy;\t\r")), ComOutput());
     }
 
     [Fact]
