@@ -47,6 +47,37 @@ namespace Win8Hottab
             }
         }
 
+        /// <summary>
+        /// The same page for another function key (FormSettingFun3LongPress), under its own title.
+        /// </summary>
+        protected FormSettingFun2LongPress(string sTitle) : this()
+        {
+            label1.Text = sTitle;
+        }
+
+        // What ties this page to F2: its registry value, the key's default long-press action, its
+        // short-press page and its rotation flag. FormSettingFun3LongPress overrides them for F3.
+        protected virtual string RegistryName
+        {
+            get { return "F2L"; }
+        }
+
+        protected virtual string LongPressAction
+        {
+            get { return GlobalVar.GlobalVariable.FnKey.F2.Long; }
+        }
+
+        protected virtual void ShowShortPressForm()
+        {
+            FormMain.formSetting.formSettingFun2ShortPress.ShowForm();
+        }
+
+        protected virtual bool RotationFlag
+        {
+            get { return GlobalVar.GlobalVariable.RotationFlagFormSettingFun2L; }
+            set { GlobalVar.GlobalVariable.RotationFlagFormSettingFun2L = value; }
+        }
+
         protected override CreateParams CreateParams
         {
             get
@@ -112,11 +143,11 @@ namespace Win8Hottab
             CheckPanelLayout();
 
             bool bOptionName = true;
-            FormMain.registryHandler.RegistryRead("F2L", ref sAPName);
+            FormMain.registryHandler.RegistryRead(RegistryName, ref sAPName);
 
             for (int Index = 0; Index < 7; Index++)
             {
-                // The registry value "F2L" holds either one of these panel Names or a full program
+                // The registry value RegistryName holds either one of these panel Names or a full program
                 // path, so panel Names are the stored format. Renaming a panel in the designer
                 // breaks existing saved choices. The match is case-sensitive.
                 if (panelCollection[Index].Name.Equals(sAPName))
@@ -250,7 +281,7 @@ namespace Win8Hottab
                     panelCollection[Index].BackColor = Color.DarkOrange;
                     // The write happens on every click, even when the clicked option is already
                     // selected.
-                    FormMain.registryHandler.RegistryWrite("F2L", panelCollection[Index].Name);
+                    FormMain.registryHandler.RegistryWrite(RegistryName, panelCollection[Index].Name);
 
                     switch (panelCollection[Index].Name)
                     {
@@ -319,7 +350,7 @@ namespace Win8Hottab
 
         private void ShortPressPic_Click(object sender, EventArgs e)
         {
-            FormMain.formSetting.formSettingFun2ShortPress.ShowForm();
+            ShowShortPressForm();
             HideForm();
 
         }
@@ -336,7 +367,7 @@ namespace Win8Hottab
                 // The full path is stored, not just the file name, so Load can later tell it apart
                 // from the built-in panel names. A cancelled dialog changes nothing.
                 string sExePath = openFileDlg.FileName;
-                FormMain.registryHandler.RegistryWrite("F2L", sExePath);
+                FormMain.registryHandler.RegistryWrite(RegistryName, sExePath);
 
                 labelComsumer.Text = Path.GetFileNameWithoutExtension(sExePath);
                 GlobalVar.GlobalVariable.DebugMessage("FileName", Path.GetFileNameWithoutExtension(sExePath), FormSettingDebug);
@@ -390,10 +421,10 @@ namespace Win8Hottab
                         // This restores the default long-press action. The comparison ignores
                         // case. Only the panel whose name equals the default is written and
                         // highlighted. If the default names no panel, every panel stays black and
-                        // "F2L" is left unchanged.
-                        if(GlobalVar.GlobalVariable.FnKey.F2.Long.ToUpper()==panelCollection[Index].Name.ToUpper())
+                        // RegistryName is left unchanged.
+                        if(LongPressAction.ToUpper()==panelCollection[Index].Name.ToUpper())
                         {
-                            FormMain.registryHandler.RegistryWrite("F2L", panelCollection[Index].Name);
+                            FormMain.registryHandler.RegistryWrite(RegistryName, panelCollection[Index].Name);
 
                             panelCollection[Index].BackColor = Color.DarkOrange;
                             pictureBoxIE.Image = Properties.Resources.G_IE;
@@ -403,9 +434,9 @@ namespace Win8Hottab
                        
                         break;
                     case "None":
-                        if (GlobalVar.GlobalVariable.FnKey.F2.Long.ToUpper() == panelCollection[Index].Name.ToUpper())
+                        if (LongPressAction.ToUpper() == panelCollection[Index].Name.ToUpper())
                         {
-                            FormMain.registryHandler.RegistryWrite("F2L", panelCollection[Index].Name);
+                            FormMain.registryHandler.RegistryWrite(RegistryName, panelCollection[Index].Name);
 
                             panelCollection[Index].BackColor = Color.DarkOrange;
                             pictureBoxNone.Image = Properties.Resources.G_None;
@@ -415,9 +446,9 @@ namespace Win8Hottab
                      
                         break;
                     case "Webcam":
-                        if (GlobalVar.GlobalVariable.FnKey.F2.Long.ToUpper() == panelCollection[Index].Name.ToUpper())
+                        if (LongPressAction.ToUpper() == panelCollection[Index].Name.ToUpper())
                         {
-                            FormMain.registryHandler.RegistryWrite("F2L", panelCollection[Index].Name);
+                            FormMain.registryHandler.RegistryWrite(RegistryName, panelCollection[Index].Name);
                             panelCollection[Index].BackColor = Color.DarkOrange;
                             pictureBoxCam.Image = Properties.Resources.G_Camera;
                         }
@@ -426,9 +457,9 @@ namespace Win8Hottab
                       
                         break;
                     case "MUTE":
-                        if (GlobalVar.GlobalVariable.FnKey.F2.Long.ToUpper() == panelCollection[Index].Name.ToUpper())
+                        if (LongPressAction.ToUpper() == panelCollection[Index].Name.ToUpper())
                         {
-                            FormMain.registryHandler.RegistryWrite("F2L", panelCollection[Index].Name);
+                            FormMain.registryHandler.RegistryWrite(RegistryName, panelCollection[Index].Name);
                             panelCollection[Index].BackColor = Color.DarkOrange;
                             pictureBoxMute.Image = Properties.Resources.G_NO_Volume;
                         }
@@ -437,9 +468,9 @@ namespace Win8Hottab
                      
                         break;
                     case "Calculator":
-                        if (GlobalVar.GlobalVariable.FnKey.F2.Long.ToUpper() == panelCollection[Index].Name.ToUpper())
+                        if (LongPressAction.ToUpper() == panelCollection[Index].Name.ToUpper())
                         {
-                            FormMain.registryHandler.RegistryWrite("F2L", panelCollection[Index].Name);
+                            FormMain.registryHandler.RegistryWrite(RegistryName, panelCollection[Index].Name);
                             panelCollection[Index].BackColor = Color.DarkOrange;
                             pictureBoxCal.Image = Properties.Resources.G_Caculator;
                         }
@@ -448,9 +479,9 @@ namespace Win8Hottab
                       
                         break;
                     case "Notepad":
-                        if (GlobalVar.GlobalVariable.FnKey.F2.Long.ToUpper() == panelCollection[Index].Name.ToUpper())
+                        if (LongPressAction.ToUpper() == panelCollection[Index].Name.ToUpper())
                         {
-                            FormMain.registryHandler.RegistryWrite("F2L", panelCollection[Index].Name);
+                            FormMain.registryHandler.RegistryWrite(RegistryName, panelCollection[Index].Name);
                             panelCollection[Index].BackColor = Color.DarkOrange;
                             pictureBoxNote.Image = Properties.Resources.G_notepad;
                         }
@@ -459,9 +490,9 @@ namespace Win8Hottab
                       
                         break;
                     case "barcode":
-                        if (GlobalVar.GlobalVariable.FnKey.F2.Long.ToUpper() == panelCollection[Index].Name.ToUpper())
+                        if (LongPressAction.ToUpper() == panelCollection[Index].Name.ToUpper())
                         {
-                            FormMain.registryHandler.RegistryWrite("F2L", panelCollection[Index].Name);
+                            FormMain.registryHandler.RegistryWrite(RegistryName, panelCollection[Index].Name);
                             panelCollection[Index].BackColor = Color.DarkOrange;
                             pictureBoxBarCode.Image = Properties.Resources.G_BarCodeReader;
                         }
@@ -486,12 +517,12 @@ namespace Win8Hottab
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (GlobalVar.GlobalVariable.RotationFlagFormSettingFun2L == true)
+            if (RotationFlag == true)
             {
                 Visible = false;
                 CheckPanelLayout();
                 Visible = true;
-                GlobalVar.GlobalVariable.RotationFlagFormSettingFun2L = false;
+                RotationFlag = false;
             }
         }
 
