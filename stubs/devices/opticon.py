@@ -8,8 +8,9 @@ directory. Run the program with LD_PRELOAD=bin/libptyshim.so so that Mono can op
 Host frames are ESC + command + CR. Z1 (version request) is answered with the module's version
 line (starting "BA", "RB" or "Mod"; "unknown" answers a line of another kind, "none" never
 answers); Z (laser on) sends the barcode followed by CR; every other command (T5, Z5, U2, Z2,
-Yn ...) is taken silently. Each line read from standard input replaces the barcode; the text may
-hold escapes such as \x00.
+Yn ...) is taken silently. When standard input is a pipe or a file (not a terminal, so that a
+run started with & at a shell is not stopped), each line read from it replaces the barcode; the
+text may hold escapes such as \x00.
 Every command received is printed as "cmd <command>", and every read as "rx <hex bytes>", so a
 run (or a second instance used as a plain output port, --model none) can see what was sent.
 """
@@ -43,7 +44,7 @@ def main():
     print("ready", args.path, flush=True)
 
     barcode = codecs.escape_decode(args.barcode)[0]
-    inputs = [master] + ([sys.stdin] if sys.stdin else [])
+    inputs = [master] + ([sys.stdin] if sys.stdin and not sys.stdin.isatty() else [])
     pending = b""
     while True:
         ready, _, _ = select.select(inputs, [], [])
