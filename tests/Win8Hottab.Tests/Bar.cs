@@ -92,6 +92,7 @@ class Bar : IDisposable
         var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(app, "Win8Hottab.exe") + "\"") { WorkingDirectory = Dir, UseShellExecute = false };
         psi.EnvironmentVariables["HOME"] = Dir;
         psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+        psi.EnvironmentVariables["MONO_WINFORMS_XIM_STYLE"] = "disabled"; // as README starts it: Mono's XIM can crash in XFilterEvent
         psi.EnvironmentVariables["WMIO2_EC_FILE"] = Path.Combine(Dir, "WMIO2.ec");
         foreach (var pair in environment)
             psi.EnvironmentVariables[pair.Key] = pair.Value;

@@ -141,8 +141,12 @@ public class Win8HottabTests : IClassFixture<OwnDisplay>
     [Fact]
     public void PowerSourceSwitchAppliesTheLevelOfTheNewSource()
     {
-        using (var bar = new Bar("ACBrightnessLevel", "7", "BatteryBrightnessLevel", "3").Start())
+        using (var bar = new Bar("ACBrightnessLevel", "7", "BatteryBrightnessLevel", "3", "RotationState", "3").Start())
         {
+            // The start posts a brightness notification, taken for the source in force when it is
+            // handled; a message posted later is handled after it.
+            bar.Send(WM_DISPLAYCHANGE, 0, 0);
+            Wait.Until(() => bar.Reg("RotationState") == "0", "the start's messages");
             bar.Ec(EC_AC_STATUS, 0x12);
             bar.Send(WM_POWERBROADCAST, 10, 0);
             Wait.Until(() => bar.Ec(EC_BRIGHTNESS) == 3, "the battery level");
