@@ -138,21 +138,23 @@ public class Win8HottabTests : IClassFixture<OwnDisplay>
         }
     }
 
-    [Fact]
-    public void PowerSourceSwitchAppliesTheLevelOfTheNewSource()
+    // One switch a run: the notification that a switch posts is taken for the source in force
+    // when it is handled, so a second switch right after it would be taken for the first.
+    [Theory]
+    [InlineData(0x13, 0x12, 3)]
+    [InlineData(0x12, 0x13, 7)]
+    public void PowerSourceSwitchAppliesTheLevelOfTheNewSource(int from, int to, int level)
     {
-        using (var bar = new Bar("ACBrightnessLevel", "7", "BatteryBrightnessLevel", "3", "RotationState", "3").Start())
+        using (var bar = new Bar("ACBrightnessLevel", "7", "BatteryBrightnessLevel", "3", "RotationState", "3"))
         {
-            // The start posts a brightness notification, taken for the source in force when it is
-            // handled; a message posted later is handled after it.
+            bar.Ec(EC_AC_STATUS, from);
+            bar.Start();
+            // The start posts such a notification too; a message posted later is handled after it.
             bar.Send(WM_DISPLAYCHANGE, 0, 0);
             Wait.Until(() => bar.Reg("RotationState") == "0", "the start's messages");
-            bar.Ec(EC_AC_STATUS, 0x12);
+            bar.Ec(EC_AC_STATUS, to);
             bar.Send(WM_POWERBROADCAST, 10, 0);
-            Wait.Until(() => bar.Ec(EC_BRIGHTNESS) == 3, "the battery level");
-            bar.Ec(EC_AC_STATUS, 0x13);
-            bar.Send(WM_POWERBROADCAST, 10, 0);
-            Wait.Until(() => bar.Ec(EC_BRIGHTNESS) == 7, "the AC level");
+            Wait.Until(() => bar.Ec(EC_BRIGHTNESS) == level, "the new source's level");
         }
     }
 
