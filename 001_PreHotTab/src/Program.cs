@@ -33,9 +33,9 @@ namespace PreHotTab
                 System.Threading.Thread.Sleep(500);
 
 
-            // Main only returns after the launch attempt, and a false result from Process_Execute
-            // is ignored, so a missing utility ends the process silently.
-            Process_Execute("Win8Hottab.exe");
+            // A utility that cannot be started ends the process with 1, as a missing driver does.
+            if (Process_Execute("Win8Hottab.exe") == false)
+                Environment.Exit(1);
         }
                
         #region Helper
