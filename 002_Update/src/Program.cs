@@ -46,8 +46,9 @@ namespace Update
             }
             catch (Exception e)
             {
-                // Failures are only printed, so the exit code stays zero either way.
+                // A script that cannot be started is printed and ends the process with 1.
                 Console.WriteLine("Exception Occurred :{0},{1}", e.Message, e.StackTrace.ToString());
+                Environment.ExitCode = 1;
             }
         }
 

@@ -6,7 +6,7 @@ using Xunit;
 public class UpdateTests
 {
     // Runs Update.exe under Mono in a fresh folder that may hold the scripts; returns what it printed.
-    static string RunUpdate(string dir, string args)
+    static string RunUpdate(string dir, string args, int exitCode = 0)
     {
         var exe = Path.Combine(Path.GetDirectoryName(typeof(UpdateTests).Assembly.Location), "Update.exe");
         var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + args)
@@ -17,7 +17,7 @@ public class UpdateTests
         {
             string output = p.StandardOutput.ReadToEnd();
             Assert.True(p.WaitForExit(30000));
-            Assert.True(p.ExitCode == 0, p.StandardError.ReadToEnd());
+            Assert.True(p.ExitCode == exitCode, p.StandardError.ReadToEnd());
             return output;
         }
     }
@@ -53,10 +53,10 @@ public class UpdateTests
     }
 
     [Fact]
-    public void MissingScriptIsReportedAndTheProgramStillEnds()
+    public void MissingScriptIsReportedAndTheProgramEndsWithOne()
     {
         string dir = NewFolderWithScript("other.sh");
-        Assert.Contains("Exception Occurred", RunUpdate(dir, ""));
+        Assert.Contains("Exception Occurred", RunUpdate(dir, "", 1));
         Assert.False(File.Exists(Path.Combine(dir, "ran.txt")));
     }
 }
