@@ -407,13 +407,16 @@ namespace M360Scan
             }
 
             // Restore order matters: selecting the output type rebuilds the block list and resets
-            // it to block 0, and selecting the ISO15693 type does the same, so the saved block
-            // index has to be applied last. Each stored value must parse as 0 to 255 and fall
-            // within its combo box's item count, or the assignment throws.
+            // it to block 0, and selecting the ISO15693 type does the same, each storing 0, so the
+            // saved type and block are read first and the block index is applied last. Each stored
+            // value must parse as 0 to 255 and fall within its combo box's item count, or the
+            // assignment throws.
+            byte iSavedISO15693Type = Convert.ToByte(GetRegistry(NameISO15693Type));
+            byte iSavedBlock = Convert.ToByte(GetRegistry(NameBlock));
             ReadTimeComBox.SelectedIndex = Convert.ToByte(GetRegistry(NameReadTime));
             OutputTypeComBox.SelectedIndex = Convert.ToByte(GetRegistry(NameOutputType));
-            ISO15693TypeComBox.SelectedIndex = Convert.ToByte(GetRegistry(NameISO15693Type));
-            BlockComBox.SelectedIndex = Convert.ToByte(GetRegistry(NameBlock));
+            ISO15693TypeComBox.SelectedIndex = iSavedISO15693Type;
+            BlockComBox.SelectedIndex = iSavedBlock;
 
             if (m_M360_SerialPort != null)
             {

@@ -98,6 +98,7 @@ namespace M360Scan
             sPresets = RegexFilterTextBox.Text;
             FormRegexPresets FormRegexPresetsDlg = new FormRegexPresets();
             FormRegexPresetsDlg.ShowDialog();
+            FormRegexPresetsDlg.Dispose();
 
             // Copied whether or not a preset was picked: Cancel leaves sPresets as the box's text.
             // The filter box is read-only, so this is the only way to edit it here.

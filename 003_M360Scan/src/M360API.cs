@@ -74,7 +74,10 @@ namespace M360Scan
                 m_SerialPort.Handshake = Handshake.None;
                 m_SerialPort.DataBits = 8;
 
-                // These handlers are added on each call to Initialize.
+                // Each call to Initialize removes the handlers before adding them, so a reconnect
+                // leaves one of each.
+                m_SerialPort.ErrorReceived -= new SerialErrorReceivedEventHandler(m_SerialPort_ErrorReceived);
+                m_SerialPort.DataReceived -= new SerialDataReceivedEventHandler(serialComport_DataReceived);
                 m_SerialPort.ErrorReceived += new SerialErrorReceivedEventHandler(m_SerialPort_ErrorReceived);
                 m_SerialPort.DataReceived += new SerialDataReceivedEventHandler(serialComport_DataReceived);
                 try
@@ -381,18 +384,21 @@ namespace M360Scan
                     {
                         // An output port number of 0 turns serial output off. The port is opened
                         // for each scan with SerialPort defaults for baud rate and framing, and
-                        // any failure is ignored, so that scan is lost.
+                        // closed even when the write fails; a failure is shown, as that scan is lost.
                         if (FormM360.iOutputPortNumber != 0)
                         {
-                            SerialPort m_SerialPortout = new SerialPort();
-                            m_SerialPortout.PortName = "COM" + FormM360.iOutputPortNumber;
-                            m_SerialPortout.Open();
-                            m_SerialPortout.Write(send_buf_convert, 0, send_buf_convert.Length);
-                            m_SerialPortout.Close();
+                            using (SerialPort m_SerialPortout = new SerialPort())
+                            {
+                                m_SerialPortout.PortName = "COM" + FormM360.iOutputPortNumber;
+                                m_SerialPortout.Open();
+                                m_SerialPortout.Write(send_buf_convert, 0, send_buf_convert.Length);
+                                m_SerialPortout.Close();
+                            }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 //For data out put to keyboard
@@ -438,9 +444,8 @@ namespace M360Scan
                     Thread clipboardthread = new Thread(new ThreadStart(ct.SetClipboardText));
                     clipboardthread.SetApartmentState(ApartmentState.STA);
                     clipboardthread.Start();
-                    // This short pause gives the clipboard thread time to store the text before
-                    // other programs are told. It does not wait for the thread to finish.
-                    Thread.Sleep(50);
+                    // Other programs are told only once the clipboard thread has stored the text.
+                    clipboardthread.Join();
                     // 0xffff is HWND_BROADCAST, so every top-level window receives the registered
                     // "WM_RFID" message with wParam 0x60.
                     User32DLL.SendNotifyMessage(0xffff, msg_api, 0x60, 0);
@@ -963,6 +968,9 @@ namespace M360Scan
         [DllImport("user32.dll")]
         private static extern IntPtr GetDC(HandleRef hWnd);
 
+        [DllImport("user32.dll")]
+        private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
+
         [DllImport("gdi32.dll")]
         private static extern int GetDeviceCaps(IntPtr hdc, int nIndex);
 
@@ -996,7 +1004,9 @@ namespace M360Scan
                 if (System.Environment.OSVersion.Version.Major >= 6) SetProcessDPIAware();
                 // A null window handle gives the device context of the whole screen.
                 IntPtr hdc = GetDC(new HandleRef(null, IntPtr.Zero));                   //screen dc
-                return GetDeviceCaps(hdc, LOGPIXELSX);                                  //current dpi setting
+                int dpi = GetDeviceCaps(hdc, LOGPIXELSX);                               //current dpi setting
+                ReleaseDC(IntPtr.Zero, hdc);
+                return dpi;
             }
         }
 
@@ -1006,7 +1016,9 @@ namespace M360Scan
             {
                 if (System.Environment.OSVersion.Version.Major >= 6) SetProcessDPIAware();
                 IntPtr hdc = GetDC(new HandleRef(null, IntPtr.Zero));                   //screen dc
-                return GetDeviceCaps(hdc, LOGPIXELSY);                                  //current dpi setting
+                int dpi = GetDeviceCaps(hdc, LOGPIXELSY);                               //current dpi setting
+                ReleaseDC(IntPtr.Zero, hdc);
+                return dpi;
             }
         }
 

@@ -140,6 +140,14 @@ public class M360ScanTests : IDisposable
         Assert.Null(Window(Connected, true));
     }
 
+    // Restoring the ISO15693 type rebuilds the block list at block 0; the stored block is kept.
+    [Fact]
+    public void StoredISO15693TypeAndBlockAreKept()
+    {
+        Start("", true, "M360_ISO15693Type", "1", "M360_Block", "5");
+        Assert.False(Until(() => Reg("M360_ISO15693Type") != "1" || Reg("M360_Block") != "5", 5000));
+    }
+
     [Theory]
     [InlineData(null, "M360Scan(COM3 not available.)")]
     [InlineData("--silent", "M360Scan(No device found.)")]
