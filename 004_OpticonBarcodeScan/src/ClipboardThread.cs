@@ -18,7 +18,10 @@ class ClipboardThread
     // This function is executed by the Thread
     public void SetClipboardText()
     {
-        // Clipboard.SetText throws on an empty string, and the exception ends only this thread.
-        Clipboard.SetText(textToCopy);
+        // Clipboard.SetText throws on an empty string, so an empty scan empties the clipboard.
+        if (string.IsNullOrEmpty(textToCopy))
+            Clipboard.Clear();
+        else
+            Clipboard.SetText(textToCopy);
     }
 }

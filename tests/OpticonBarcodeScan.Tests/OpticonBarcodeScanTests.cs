@@ -170,12 +170,15 @@ public class OpticonBarcodeScanTests : IClassFixture<OpticonBarcodeScanTests.Own
     [InlineData("UI", "4901234567894", ".{0,4}$", "P7894S\t\r")]
     // 00 41 42 0D: the leading 0 byte is skipped and the read still ends with CR.
     [InlineData("COM", @"\x00AB", "", "50 41 42 53 09 0d")]
+    // An empty read (a bare CR) with no prefix, suffix, Tab or Enter empties the clipboard.
+    [InlineData("UI", "", "", "")]
     public void BroadcastTriggerOutputsTheFormattedScan(string output, string barcode, string filter, string expected)
     {
+        bool format = barcode != "";
         Seed("isBarcodeConnected", "True", "OpticonBarcodeScan_DataOutput", output, "OpticonBarcodeScan_OutputPortName", "6",
-            "OpticonBarcodeScan_Prefix", "P", "OpticonBarcodeScan_Suffix", "S", "OpticonBarcodeScan_RegexSubst", "0",
-            "OpticonBarcodeScan_ReplaceWith", "-", "OpticonBarcodeScan_RegexFilter", filter,
-            "OpticonBarcodeScan_AddEnter", "True", "OpticonBarcodeScan_AddTab", "True");
+            "OpticonBarcodeScan_Prefix", format ? "P" : "", "OpticonBarcodeScan_Suffix", format ? "S" : "",
+            "OpticonBarcodeScan_RegexSubst", "0", "OpticonBarcodeScan_ReplaceWith", "-", "OpticonBarcodeScan_RegexFilter", filter,
+            "OpticonBarcodeScan_AddEnter", format.ToString(), "OpticonBarcodeScan_AddTab", format.ToString());
         var scanner = Scanner("COM5", "mdi3100", barcode);
         var port = Scanner("COM6", "none");
         var app = StartApp();
@@ -192,9 +195,7 @@ public class OpticonBarcodeScanTests : IClassFixture<OpticonBarcodeScanTests.Own
             if (output == "UI")
             {
                 Assert.True(receiver.Got.Wait(10000));
-                // The program broadcasts 50 ms after starting the thread that sets the clipboard,
-                // without waiting for it; read once that surely ended.
-                Thread.Sleep(1000);
+                // The program broadcasts once the thread that sets the clipboard has ended.
                 Assert.Equal(expected, (string)receiver.Invoke(new Func<string>(Clipboard.GetText)));
             }
             else
@@ -206,6 +207,7 @@ public class OpticonBarcodeScanTests : IClassFixture<OpticonBarcodeScanTests.Own
                     Assert.Equal(expected, (string)receiver.Invoke(new Func<string>(() => receiver.Box.Text.Replace("\r\n", "\n"))));
             }
             Assert.Contains("cmd Z", scanner);
+            Assert.False(app.HasExited);
             Exit(app);
         }
         finally

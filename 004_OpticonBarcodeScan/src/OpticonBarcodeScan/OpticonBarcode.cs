@@ -35,9 +35,11 @@ namespace OpticonBarcodeScan
         private string message;
         /// <summary>
         /// Accumulates partial reads until a CR arrives, so one scan may span several DataReceived
-        /// events.
+        /// events. A scan start clears it from another thread, so the append and the clear take
+        /// msg2Lock.
         /// </summary>
         private string msg2 = "";
+        private readonly object msg2Lock = new object();
         public int type = 0; // 1 = MDI-3100, 2 = MDL-1000, 3 = MDC-200
         private bool bCheckVersion = false;
         private bool bInitBarcodeRunning = false;
@@ -406,7 +408,7 @@ namespace OpticonBarcodeScan
                     b[i] = (char)buffer[i + offset];
                 }
                 message = new string(b, 0, count);
-                msg2 += message;
+                lock (msg2Lock) msg2 += message;
             }
 
             if (!firstScan && msg2.Length >= 2 && msg2[0] == 'B' && msg2[1] == 'A')
@@ -476,6 +478,7 @@ namespace OpticonBarcodeScan
                                 sVersion = "Model = MDC-200, Ver. = " + word.Substring(0, 7);
                             }
                         }
+                        msg2 = "";
                     }
 
                     bCheckVersion = false;
@@ -491,7 +494,7 @@ namespace OpticonBarcodeScan
                 {
                     // Clears leftover partial data so the next scan does not start with a fragment
                     // of an earlier one.
-                    msg2 = ""; // clear receive data buffer
+                    lock (msg2Lock) msg2 = ""; // clear receive data buffer
                     opticon_send("Z"); // laser on
                 }
             }
@@ -548,7 +551,7 @@ namespace OpticonBarcodeScan
         private bool opticon_3cahr_send(string cmd)
         {
             // if input String is not null
-            if ((cmd != "") && (cmd.Length != 3))
+            if ((cmd != "") && (cmd.Length == 3))
             {
                 byte[] b = new byte[cmd.Length + 3];
 
@@ -581,7 +584,7 @@ namespace OpticonBarcodeScan
         private bool opticon_4cahr_send(string cmd)
         {
             // if input String is not null
-            if ((cmd != "") && (cmd.Length != 4))
+            if ((cmd != "") && (cmd.Length == 4))
             {
                 byte[] b = new byte[cmd.Length + 3];
 
@@ -719,9 +722,9 @@ namespace OpticonBarcodeScan
                     {
                         if (FormOpticonBarcode.iOutputPortNumber != 0)
                         {
-                            // Opened and closed for every scan at default serial settings. Any
-                            // failure, including a busy port, drops the scan silently.
-                            SerialPort secondPort = new SerialPort();
+                            // Opened and closed for every scan at default serial settings, closed
+                            // even when the write fails. A failure, such as a busy port, is shown.
+                            using (SerialPort secondPort = new SerialPort())
                             {
                                 secondPort.PortName = "COM" + FormOpticonBarcode.iOutputPortNumber.ToString();
                                 secondPort.Open();
@@ -730,8 +733,9 @@ namespace OpticonBarcodeScan
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 else if ((iDataOutputType == 0) && (bMessageOutputLock == false))
@@ -770,9 +774,8 @@ namespace OpticonBarcodeScan
                     Thread clipboardThread = new Thread(new ThreadStart(clipboard.SetClipboardText));
                     clipboardThread.SetApartmentState(ApartmentState.STA);
                     clipboardThread.Start();
-                    // Gives the STA thread time to set the clipboard before the broadcast. Nothing
-                    // joins the thread, so a listener may still read the old text.
-                    Thread.Sleep(50);
+                    // The broadcast waits until the STA thread has set the clipboard.
+                    clipboardThread.Join();
 
                     // notify all top-level windows
                     User32DLL.SendNotifyMessage(0xFFFF, msg_name, 96, 0);

@@ -15,6 +15,9 @@ namespace OpticonBarcodeScan
         [DllImport("user32.dll")]
         static extern IntPtr GetDC(HandleRef hWnd);
 
+        [DllImport("user32.dll")]
+        static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
+
         [DllImport("gdi32.dll")]
         static extern int GetDeviceCaps(IntPtr hdc, int nIndex);
         /// <summary>
@@ -42,10 +45,11 @@ namespace OpticonBarcodeScan
                     SetProcessDPIAware();
                 }
 
-                // The screen DC from GetDC(NULL) is never released, so each read of this property
-                // takes one more DC.
+                // The screen DC from GetDC(NULL) is released once the DPI is read.
                 IntPtr hdc = GetDC(new HandleRef(null, (IntPtr)0));
-                return GetDeviceCaps(hdc, LOGPIXELSX);
+                int dpi = GetDeviceCaps(hdc, LOGPIXELSX);
+                ReleaseDC(IntPtr.Zero, hdc);
+                return dpi;
             }
         }
 
@@ -59,7 +63,9 @@ namespace OpticonBarcodeScan
                 }
 
                 IntPtr hdc = GetDC(new HandleRef(null, (IntPtr)0));
-                return GetDeviceCaps(hdc, LOGPIXELSY);
+                int dpi = GetDeviceCaps(hdc, LOGPIXELSY);
+                ReleaseDC(IntPtr.Zero, hdc);
+                return dpi;
             }
         }
     }
