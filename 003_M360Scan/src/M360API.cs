@@ -398,7 +398,7 @@ namespace M360Scan
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("COM" + FormM360.iOutputPortNumber + ": " + ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 //For data out put to keyboard

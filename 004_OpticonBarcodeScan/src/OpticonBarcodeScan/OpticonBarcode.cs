@@ -735,7 +735,7 @@ namespace OpticonBarcodeScan
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("COM" + FormOpticonBarcode.iOutputPortNumber + ": " + ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 else if ((iDataOutputType == 0) && (bMessageOutputLock == false))
