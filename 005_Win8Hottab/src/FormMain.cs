@@ -792,8 +792,9 @@ namespace Win8Hottab
             }
             catch
             {
+                // A WMI or driver call that throws ends the program, as a missing WMI or driver does.
+                Environment.Exit(1);
             }
-            // This read sits outside the try, so it runs even when an earlier WMI call threw.
             ProcessorName = wmiHandler.Get_ProcessorName();
         }
 
@@ -1242,13 +1243,15 @@ namespace Win8Hottab
 								// Data byte is converted into the EC brightness scale.
 								ps = (HotTabDLL.POWERBROADCAST_SETTING)Marshal.PtrToStructure(m.LParam, typeof(HotTabDLL.POWERBROADCAST_SETTING));
 								iRes = HotTabDLL.BrightnessPMLevelConvertECLevel((byte)ps.Data);
-								// The converted level is saved only when it is 0 or above. It goes
-								// under the key for the power source the device is on right now.
+								// The converted level is saved, shown and applied only when it is 0
+								// or above. It goes under the key for the power source the device
+								// is on right now.
 								if (iRes >= 0)
 								{
 									if (PowerManagerDLL.IsDCCharging()) registryHandler.RegistryWrite("BatteryBrightnessLevel", iRes.ToString());
 									else registryHandler.RegistryWrite("ACBrightnessLevel", iRes.ToString());
 								}
+								else break;
 								if (formBrightness != null)
 								{
 									// The brightness popup is refreshed only when it is already

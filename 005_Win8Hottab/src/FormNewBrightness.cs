@@ -153,9 +153,10 @@ namespace Win8Hottab
         {
             string strValue = "";
             // The level is stored under a separate key for each power source, so reading and
-            // writing must use the same IsDCCharging branch. The source is checked again before
-            // writing, so a power change in between stores under the other key.
-            if (PowerManagerDLL.IsDCCharging())
+            // writing must use the same IsDCCharging branch. The source is checked once, so a
+            // power change in between still stores under the key the level was read from.
+            bool bDCCharging = PowerManagerDLL.IsDCCharging();
+            if (bDCCharging)
                 FormMain.registryHandler.RegistryRead("BatteryBrightnessLevel", ref strValue);
             else
                 FormMain.registryHandler.RegistryRead("ACBrightnessLevel", ref strValue);
@@ -175,7 +176,7 @@ namespace Win8Hottab
             HotTabDLL.SetBrightness(iCurrentBrightnessLevel);
             if (iCurrentBrightnessLevel >= 0 && iCurrentBrightnessLevel <= 10)
             {
-                if (PowerManagerDLL.IsDCCharging())
+                if (bDCCharging)
                     FormMain.registryHandler.RegistryWrite("BatteryBrightnessLevel", iCurrentBrightnessLevel.ToString());
                 else
                     FormMain.registryHandler.RegistryWrite("ACBrightnessLevel", iCurrentBrightnessLevel.ToString());
@@ -198,7 +199,8 @@ namespace Win8Hottab
         public void BtnDown(int value)
         {
             string strValue = "";
-            if (PowerManagerDLL.IsDCCharging())
+            bool bDCCharging = PowerManagerDLL.IsDCCharging();
+            if (bDCCharging)
                 FormMain.registryHandler.RegistryRead("BatteryBrightnessLevel", ref strValue);
             else
                 FormMain.registryHandler.RegistryRead("ACBrightnessLevel", ref strValue);
@@ -215,7 +217,7 @@ namespace Win8Hottab
             HotTabDLL.SetBrightness(iCurrentBrightnessLevel);
             if (iCurrentBrightnessLevel >= 0 && iCurrentBrightnessLevel <= 10)
             {
-                if (PowerManagerDLL.IsDCCharging())
+                if (bDCCharging)
                     FormMain.registryHandler.RegistryWrite("BatteryBrightnessLevel", iCurrentBrightnessLevel.ToString());
                 else
                     FormMain.registryHandler.RegistryWrite("ACBrightnessLevel", iCurrentBrightnessLevel.ToString());

@@ -387,13 +387,15 @@ namespace Win8Hottab
         public static string NowTimeString()
         {
             string time;
-            time = String.Format("{0:0000}", DateTime.Now.Year) + "/"
-                    + String.Format("{0:00}", DateTime.Now.Month) + "/"
-                    + String.Format("{0:00}", DateTime.Now.Day) + " "
-                    + String.Format("{0:00}", DateTime.Now.Hour) + ":"
-                    + String.Format("{0:00}", DateTime.Now.Minute) + ":"
-                    + String.Format("{0:00}", DateTime.Now.Second) + "."
-                    + String.Format("{0:000}", DateTime.Now.Millisecond);
+            // The clock is read once, so every field comes from the same instant.
+            DateTime now = DateTime.Now;
+            time = String.Format("{0:0000}", now.Year) + "/"
+                    + String.Format("{0:00}", now.Month) + "/"
+                    + String.Format("{0:00}", now.Day) + " "
+                    + String.Format("{0:00}", now.Hour) + ":"
+                    + String.Format("{0:00}", now.Minute) + ":"
+                    + String.Format("{0:00}", now.Second) + "."
+                    + String.Format("{0:000}", now.Millisecond);
             return time;
         }
 
@@ -1060,9 +1062,10 @@ namespace Win8Hottab
             if (((bACStatus & WMIO2_BAT2_IN) == WMIO2_BAT2_IN) && (b2FullChargeCapacity > 0))
             {
                 // Finding the small battery again clears the lost flag and restores the normal
-                // font and colour set when it went missing.
+                // font and colour set when it went missing; the font is made only on that change.
                 bSmallBatteryLostTimer = false;
-                Bat2LifePrecent.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                if (Bat2LifePrecent.Font.Underline)
+                    Bat2LifePrecent.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                 Bat2LifePrecent.ForeColor = System.Drawing.Color.White;
 
                 Bat2LifePrecent.Visible = true;
@@ -1207,7 +1210,8 @@ namespace Win8Hottab
                 if (GlobalVar.GlobalVariable.BatteryType == (uint)HotTabBatteryType.LargeSmallOnlyDC)
                 {
                     bSmallBatteryLostTimer = true;
-                    Bat2LifePrecent.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                    if (!Bat2LifePrecent.Font.Underline)
+                        Bat2LifePrecent.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     Bat2LifePrecent.ForeColor = System.Drawing.Color.Red;
                 }
                 else
@@ -1874,6 +1878,11 @@ namespace Win8Hottab
                 CheckUpdateBtn.Visible = false;
                
                 CheckForUpdateCheckBox.Checked = true;
+                // Checking the box can re-enter this method through its change handler, and the
+                // panel's load and its icon refresh both come here: while a check runs (its box
+                // stays disabled until the result) no second one starts to garble the version.
+                if (!CheckForUpdateCheckBox.Enabled)
+                    return;
                 
                 // The update check runs on a separate STA thread and reports back only through the
                 // WM_UPDATE messages handled in WndProc. The checkbox stays disabled until the

@@ -79,11 +79,12 @@ namespace Win8Hottab
         {
             var result = false;
             LaterVersion = "Version";
+            HttpWebResponse response = null;
             try
             {
                 bool Find_UPDATE = false;
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(path);
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                response = (HttpWebResponse)request.GetResponse();
                 Stream s = response.GetResponseStream();
                 StreamReader sr = new StreamReader(s);
 
@@ -134,6 +135,12 @@ namespace Win8Hottab
             catch
             {
             }
+            finally
+            {
+                // The response, and with it its stream, is closed even when reading it throws.
+                if (response != null)
+                    response.Close();
+            }
             return result;
         }
         private string GetApplicationVersion(System.Version ver)
@@ -142,9 +149,8 @@ namespace Win8Hottab
             string[] text;
             chars = new char[1] { '.' };
             text = ver.ToString().Split(chars);
-            // A version built from two parts has no text[2], so this throws, and the check reports
-            // no update.
-            string strVersion = "" + text[0] + "." + text[1] + "." + text[2];
+            // A version built from two parts has no text[2]; its build is taken as 0.
+            string strVersion = "" + text[0] + "." + text[1] + "." + (text.Length > 2 ? text[2] : "0");
             return strVersion;
         }
         #endregion Проверка обновлений

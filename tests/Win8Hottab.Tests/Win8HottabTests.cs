@@ -280,7 +280,7 @@ public class Win8HottabTests : IClassFixture<OwnDisplay>
         using (var bar = new Bar("CHECK_UPDATE", "TRUE").Start())
         {
             bar.Open("Setting");
-            // The page checks more than once as it loads; each check sends the same messages.
+            // The page checks once as it opens: the version parts, then the result.
             Wait.Until(() => listener.Received().Contains("4,"), "WM_UPDATE");
             Thread.Sleep(1000);
             Assert.Equal(expected, string.Join(" ", listener.Received().Split(' ').Distinct()));
