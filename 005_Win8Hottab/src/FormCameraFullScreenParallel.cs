@@ -1563,6 +1563,7 @@ namespace Win8Hottab
                     RecordFunction();
                     bgBoxMainExit.SelectedBackgroundPicture = Win8Hottab.Properties.Resources.EN_Camera_Close2;
                     bgBoxMainExit.UnselectedBackgroundPicture = Win8Hottab.Properties.Resources.EN_Camera_Close2;
+                    bgBoxMainExit.Click += new EventHandler(bgBoxExit_Click);
                 }
                 InitializePicResolutionICON();
                 currentStatus = playmode.play;
@@ -1594,6 +1595,8 @@ namespace Win8Hottab
 
                     bgBoxMainExit.SelectedBackgroundPicture = Win8Hottab.Properties.Resources.EN_Camera_Close2;
                     bgBoxMainExit.UnselectedBackgroundPicture = Win8Hottab.Properties.Resources.EN_Camera_Close2;
+                    // The designer already attached it: detach first so it runs once a press.
+                    bgBoxMainExit.Click -= new EventHandler(bgBoxExit_Click);
                     bgBoxMainExit.Click += new EventHandler(bgBoxExit_Click);
 					break;
 				case playmode.record:
@@ -1615,7 +1618,8 @@ namespace Win8Hottab
                     bgBoxMainExit.SelectedBackgroundPicture = Win8Hottab.Properties.Resources.EN_Delete_X;
                     bgBoxMainExit.UnselectedBackgroundPicture = Win8Hottab.Properties.Resources.EN_Delete_X;
                     // Detaching bgBoxExit_Click here is what makes the exit box inert during
-                    // recording. The play and record branches attach it again.
+                    // recording. The record branch attaches it again, as does leaving video mode
+                    // while recording.
                     bgBoxMainExit.Click -= new EventHandler(bgBoxExit_Click);
 					break;
 			}

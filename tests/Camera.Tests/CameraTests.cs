@@ -187,6 +187,23 @@ public class CameraTests : IDisposable
     }
 
     [Fact]
+    public void ExitIsWiredOnceInVideoModeAndAgainAfterRecording()
+    {
+        OnUiThread(() =>
+        {
+            Open();
+            Press("bgBoxCameraSwitch");           // to video mode
+            var events = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<Control>("bgBoxMainExit"));
+            object click = typeof(Control).GetField("ClickEvent", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Assert.Single(((Delegate)events[click]).GetInvocationList());
+            Press("bgBoxMainSnapshot");           // start
+            Press("bgBoxCameraSwitch");           // back to photo mode, which stops the recording
+            Press("bgBoxMainExit");
+            Assert.True(form.IsDisposed);
+        });
+    }
+
+    [Fact]
     public void SwitchesToTheFrontCameraAt1600x1200WithoutFlash()
     {
         OnUiThread(() =>
