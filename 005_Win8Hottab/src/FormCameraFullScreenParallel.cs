@@ -1660,6 +1660,8 @@ namespace Win8Hottab
                         // Builds the video graph on the preview panel for the current device.
                         // Errors are shown but do not stop the attempt to record.
                         HotTabDLL.InitFilterGraph(this.panelReview.Handle, 0, Convert.ToUInt16(VIDEODEVICE));
+                        // A new graph is up again, so Dispose must tear it down.
+                        unInstallflag = false;
                     }
                     catch
                     {

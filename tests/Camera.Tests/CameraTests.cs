@@ -187,6 +187,23 @@ public class CameraTests : IDisposable
     }
 
     [Fact]
+    public void ClosingWhileRecordingAgainWritesTheSecondVideo()
+    {
+        OnUiThread(() =>
+        {
+            Open();
+            Press("bgBoxCameraSwitch");           // to video mode
+            Press("bgBoxMainSnapshot");           // start
+            Pump(1000);
+            Press("bgBoxMainSnapshot");           // stop
+            Press("bgBoxMainSnapshot");           // start again
+            Pump(1000);
+            FormCameraFullScreenParallel.SwitchFormCamera(registry);
+            Assert.Equal(2, Files(dir, "*.wmv").Length);
+        });
+    }
+
+    [Fact]
     public void ExitIsWiredOnceInVideoModeAndAgainAfterRecording()
     {
         OnUiThread(() =>
