@@ -1112,20 +1112,17 @@ namespace Win8Hottab
 
                     Cursor.Current = Cursors.WaitCursor;
 
-                    // Free the buffer from the previous capture here, not right after saving. The
-                    // preview icon bitmap still points at that memory until a new picture replaces
-                    // it.
-                    if (m_ip != IntPtr.Zero)
-                    {
-                        Marshal.FreeCoTaskMem(m_ip);
-                        m_ip = IntPtr.Zero;
-                    }
+                    // Keep the buffer from the previous capture, which is not freed right after
+                    // saving: the preview icon bitmap still points at that memory until a new
+                    // picture replaces it, also when this capture fails.
+                    IntPtr ipPrevious = m_ip;
 
                     bgSnapshotOn_CheckFlash();
 
                     m_ip = cam.Click();
                     if (m_ip == IntPtr.Zero)
                     {
+                        m_ip = ipPrevious;
                         Cursor.Current = Cursors.Default;
                         bgSnapshotOff_CheckFlash();
                         // Rearm the capture lockout even on failure, so a failing camera is not
@@ -1138,7 +1135,7 @@ namespace Win8Hottab
 
                     // This Bitmap wraps the m_ip buffer directly instead of copying it. The buffer
                     // must therefore stay allocated while the bitmap or the preview icon uses it.
-                    // It is freed only at the start of the next capture.
+                    // It is freed only once the next capture has replaced it.
                     Bitmap bitmap = new Bitmap(cam.Width, cam.Height, cam.Stride, PixelFormat.Format24bppRgb, m_ip);
                     // Rotate180FlipX is the same as a vertical flip. It turns the captured rows
                     // upside down before display and saving.
@@ -1148,6 +1145,8 @@ namespace Win8Hottab
 
                     Image cutimage = bitmap;
                     cam.CurrentImage = cutimage;
+                    if (ipPrevious != IntPtr.Zero)
+                        Marshal.FreeCoTaskMem(ipPrevious);
 
                     // Saves through ImageCut using the quality set from the registry.
                     ImageCut(cutimage, 0, pictureName);

@@ -239,6 +239,24 @@ public class CameraTests : IDisposable
     }
 
     [Fact]
+    public void FailedSnapshotKeepsTheBufferOfTheLastPictureIcon()
+    {
+        OnUiThread(() =>
+        {
+            Open();
+            Snapshot(dir).Dispose();
+            IntPtr buffer = Field<IntPtr>("m_ip");
+            var grabber = (DirectShowLib.ISampleGrabber)typeof(HotTabCamera).GetField("sampleGrabber", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<HotTabCamera>("cam"));
+            grabber.SetBufferSamples(false);      // the camera hands out no frame
+            Pump(1500);                           // the shutter lockout runs out
+            Press("bgBoxMainSnapshot");
+            Assert.Equal(new[] { "Warning" }, dialogs);
+            Assert.NotNull(Field<PictureBox>("pictureBoxPreviewICON").Image);
+            Assert.Equal(buffer, Field<IntPtr>("m_ip"));
+        });
+    }
+
+    [Fact]
     public void ResolutionChoiceSetsTheSavedPictureSize()
     {
         OnUiThread(() =>
