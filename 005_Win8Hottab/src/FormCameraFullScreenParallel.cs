@@ -2515,8 +2515,9 @@ namespace Win8Hottab
 		#region Component Designer generated code
 
         /// <summary>
-        /// Turns off the LED flash and tears down the video graph unless recording already did.
-        /// Clearing the static instance lets the next toggle open a new window.
+        /// Turns off the LED flash, tears down the video graph unless recording already did, and
+        /// frees the last capture's buffer. Clearing the static instance lets the next toggle open
+        /// a new window.
         /// </summary>
         protected override void Dispose(bool disposing)
 		{
@@ -2533,6 +2534,11 @@ namespace Win8Hottab
             catch
             {
 
+            }
+            if (m_ip != IntPtr.Zero)
+            {
+                Marshal.FreeCoTaskMem(m_ip);
+                m_ip = IntPtr.Zero;
             }
             formCameraFullScreen = null;
 
