@@ -251,6 +251,7 @@ namespace Win8Hottab
                     // The write happens on every click, even when the clicked option is already
                     // selected.
                     FormMain.registryHandler.RegistryWrite("F1L", panelCollection[Index].Name);
+                    labelComsumer.Text = "";
 
                     switch (panelCollection[Index].Name)
                     {

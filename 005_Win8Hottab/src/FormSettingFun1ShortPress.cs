@@ -229,6 +229,7 @@ namespace Win8Hottab
                     // exactly one panel Name. That Name must match the case-sensitive compare in
                     // FormSettingFun1_Load.
                     FormMain.registryHandler.RegistryWrite("F1S", panelCollection[x].Name);
+                    labelComsumer.Text = "";
                     switch(panelCollection[x].Name)
                     {
                         case "InternetExplorer":

@@ -264,6 +264,7 @@ namespace Win8Hottab
                     // Only the chosen slot is written, so one click stores one value under "F2S",
                     // replacing any program path saved before.
                     FormMain.registryHandler.RegistryWrite("F2S", panelCollection[j].Name);
+                    labelComsumer.Text = "";
 
                     switch (panelCollection[j].Name)
                     {

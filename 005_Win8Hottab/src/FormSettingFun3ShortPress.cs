@@ -277,7 +277,7 @@ namespace Win8Hottab
             }
 
             // Only the matching slot is written to the registry. Every other slot is drawn
-            // unselected. The custom label is not cleared here.
+            // unselected, and the custom label is cleared.
             for (int i = 0; i < 7; i++)
             {
                 if (MyIndex == i)
@@ -286,6 +286,7 @@ namespace Win8Hottab
                     // Stores the panel Name, not the label text. Load and the reset handler
                     // compare against these names.
                     FormMain.registryHandler.RegistryWrite("F3S", panelCollection[i].Name);
+                    labelComsumer.Text = "";
                     switch (panelCollection[i].Name)
                     {
                         case "InternetExplorer":
