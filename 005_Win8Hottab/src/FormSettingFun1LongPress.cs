@@ -489,9 +489,10 @@ namespace Win8Hottab
         {
             if (GlobalVar.GlobalVariable.RotationFlagFormSettingFun1L == true)
             {
+                bool bVisible = Visible;
                 Visible = false;
                 CheckPanelLayout();
-                Visible = true;
+                Visible = bVisible;
                 GlobalVar.GlobalVariable.RotationFlagFormSettingFun1L = false;
             }
         }

@@ -445,9 +445,10 @@ namespace Win8Hottab
             // the relayout runs once per rotation.
             if (GlobalVariable.RotationFlagFormSettingFun1S == true)
             {
+                bool bVisible = this.Visible;
                 this.Visible = false;
                 CheckPanelLayout();
-                this.Visible = true;
+                this.Visible = bVisible;
                 GlobalVariable.RotationFlagFormSettingFun1S = false;
             }
         }

@@ -520,9 +520,10 @@ namespace Win8Hottab
         {
             if (RotationFlag == true)
             {
+                bool bVisible = Visible;
                 Visible = false;
                 CheckPanelLayout();
-                Visible = true;
+                Visible = bVisible;
                 RotationFlag = false;
             }
         }

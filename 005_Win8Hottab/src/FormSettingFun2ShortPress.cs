@@ -518,9 +518,10 @@ namespace Win8Hottab
         {
             if (GlobalVar.GlobalVariable.RotationFlagFormSettingFun2S)
             {
+                bool bVisible = this.Visible;
                 this.Visible = false;
                 CheckPanelLayout();
-                this.Visible = true;
+                this.Visible = bVisible;
                 GlobalVar.GlobalVariable.RotationFlagFormSettingFun2S = false;
             }
         }

@@ -508,9 +508,10 @@ namespace Win8Hottab
         {   //目前關於函數重新計算每一顆按鈕的位置問題，先這樣解決。
             if (GlobalVar.GlobalVariable.RotationFlagFormSettingFun3S == true)
             {
+                bool bVisible = this.Visible;
                 this.Visible = false;
                 CheckPanelLayout();
-                this.Visible = true;
+                this.Visible = bVisible;
                 GlobalVar.GlobalVariable.RotationFlagFormSettingFun3S = false;
             }
         }

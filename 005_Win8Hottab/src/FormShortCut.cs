@@ -226,10 +226,11 @@ namespace Win8Hottab
         {
             if (GlobalVar.GlobalVariable.RotationFlagFormShortCut == true)
             {
+                bool bVisible = this.Visible;
                 // Hidden during the relayout so the intermediate widths are not drawn.
                 this.Visible = false;
                 CheckPanelLayout();
-                this.Visible = true;
+                this.Visible = bVisible;
                 // Cleared only after the relayout, so one rotation triggers exactly one pass.
                 GlobalVar.GlobalVariable.RotationFlagFormShortCut = false;
             }
