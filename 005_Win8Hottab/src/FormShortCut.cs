@@ -176,6 +176,10 @@ namespace Win8Hottab
                                 PicIconBox7.Image = global::Win8Hottab.Properties.Resources.ShortCut;
                             break;
                     }
+                    // The slot shows a bitmap copy (ToBitmap), so the extracted icons are released.
+                    if (LargeIcons != null)
+                        foreach (Icon icon in LargeIcons)
+                            icon.Dispose();
                 }
                 else
                     MessageBox.Show("Your file is not a executable file, try again !", "Error");
