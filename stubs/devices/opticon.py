@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 r"""Stand-in for an Opticon barcode scan module on a serial port (the device OpticonBarCode drives,
-004_OpticonBarcodeScan), simulated on a pseudo terminal linked as COMn in the program's working
+OpticonBarcodeScan), simulated on a pseudo terminal linked as COMn in the program's working
 directory. Run the program with LD_PRELOAD=bin/libptyshim.so so that Mono can open the pty.
 
   opticon.py PATH [--model mdi3100|mdl1000|mdc200|unknown|none] [--barcode TEXT]
