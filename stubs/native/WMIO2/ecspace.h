@@ -2,7 +2,7 @@
  * power stand-in and the ecspace command: the EC space is 256 bytes kept in a file, so that
  * every program and every run sees the same state. Path: environment variable WMIO2_EC_FILE,
  * else "WMIO2.ec" in the folder of the library or command (bin/). No file = driver not loaded.
- * The register map is in 005_Win8Hottab/src/HotTabDLL.cs. */
+ * The register map is in Win8Hottab/src/HotTabDLL.cs. */
 #ifndef ECSPACE_H
 #define ECSPACE_H
 #define _GNU_SOURCE

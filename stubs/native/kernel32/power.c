@@ -1,6 +1,6 @@
 /* Stand-in for kernel32.dll GetSystemPowerStatus (Windows): the power source and battery charge
  * as the tablet's embedded controller reports them, read from the EC space of the WMIO2
- * stand-in (stubs/native/WMIO2/ecspace.h; addresses as in 005_Win8Hottab/src/HotTabDLL.cs). */
+ * stand-in (stubs/native/WMIO2/ecspace.h; addresses as in Win8Hottab/src/HotTabDLL.cs). */
 #include "WMIO2/ecspace.h"
 
 #define EC_AC_STATUS 0x10
