@@ -43,14 +43,14 @@ namespace PreHotTab
         {
             try
             {
-                ProcessStartInfo fileName = new ProcessStartInfo();
+                ProcessStartInfo startInfo = new ProcessStartInfo();
 
                 // The utility is expected to sit beside this executable: the folder of its local
                 // path (Location), joined with the platform's separator.
-                fileName.FileName = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), appName);
-                Process processStart = new Process();
-                processStart.StartInfo = fileName;
-                processStart.Start();
+                startInfo.FileName = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), appName);
+                Process process = new Process();
+                process.StartInfo = startInfo;
+                process.Start();
                 return true;
             }
             catch
