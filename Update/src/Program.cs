@@ -16,7 +16,7 @@ namespace Update
                 break;
             // Exactly one argument names the script to run instead of the default.
             case 1:
-                Parameter1(args);
+                Call_Argument_bat(args);
                 return;
             // Two or more arguments are ignored and the default script runs.
             default: 
@@ -34,12 +34,11 @@ namespace Update
 
             try
             {
-                string targetDir = string.Format(@"");
                 proc = new Process();
 
-                proc.StartInfo.WorkingDirectory = targetDir;
+                proc.StartInfo.WorkingDirectory = "";
                 proc.StartInfo.FileName = path;
-                proc.StartInfo.Arguments = string.Format("C-Sharp Console application");     //this is argument
+                proc.StartInfo.Arguments = "C-Sharp Console application";     //this is argument
                 proc.StartInfo.CreateNoWindow = false;
                 proc.Start();
                 proc.WaitForExit();
@@ -47,12 +46,12 @@ namespace Update
             catch (Exception e)
             {
                 // A script that cannot be started is printed and ends the process with 1.
-                Console.WriteLine("Exception Occurred :{0},{1}", e.Message, e.StackTrace.ToString());
+                Console.WriteLine("Exception Occurred :{0},{1}", e.Message, e.StackTrace);
                 Environment.ExitCode = 1;
             }
         }
 
-        private static void Parameter1(string[] args)
+        private static void Call_Argument_bat(string[] args)
         {
             // The name is upper-cased before starting it.
             Call_Update_bat( args[0].ToUpper() );
