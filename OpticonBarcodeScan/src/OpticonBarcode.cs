@@ -36,10 +36,10 @@ namespace OpticonBarcodeScan
         /// <summary>
         /// Accumulates partial reads until a CR arrives, so one scan may span several DataReceived
         /// events. A scan start clears it from another thread, so the append and the clear take
-        /// msg2Lock.
+        /// receivedTextLock.
         /// </summary>
-        private string msg2 = "";
-        private readonly object msg2Lock = new object();
+        private string receivedText = "";
+        private readonly object receivedTextLock = new object();
         public int type = 0; // 1 = MDI-3100, 2 = MDL-1000, 3 = MDC-200
         private bool bCheckVersion = false;
         private bool bInitBarcodeRunning = false;
@@ -360,7 +360,7 @@ namespace OpticonBarcodeScan
         {
             isSupportBarCode = false;
             firstScan = false;
-            msg2 = "";
+            receivedText = "";
             type = 0;
             if (serialComport != null)
             {
@@ -408,10 +408,10 @@ namespace OpticonBarcodeScan
                     b[i] = (char)buffer[i + offset];
                 }
                 message = new string(b, 0, count);
-                lock (msg2Lock) msg2 += message;
+                lock (receivedTextLock) receivedText += message;
             }
 
-            if (!firstScan && msg2.Length >= 2 && msg2[0] == 'B' && msg2[1] == 'A')
+            if (!firstScan && receivedText.Length >= 2 && receivedText[0] == 'B' && receivedText[1] == 'A')
             {
                 // Add Opticon check here 0x1b ASCII; 'BA' MDI-3100 Model
                 bCheckVersion = true;
@@ -419,7 +419,7 @@ namespace OpticonBarcodeScan
                 firstScan = true;
                 type = (int)MODULE_TYPE.MDI_3100;
             }
-            else if (!firstScan && msg2.Length >= 2 && msg2[0] == 'R' && msg2[1] == 'B')
+            else if (!firstScan && receivedText.Length >= 2 && receivedText[0] == 'R' && receivedText[1] == 'B')
             {
                 // Add Opticon check here 0x1b ASCII; 'RB' MDL-1000 Model
                 bCheckVersion = true;
@@ -427,7 +427,7 @@ namespace OpticonBarcodeScan
                 firstScan = true;
                 type = (int)MODULE_TYPE.MDL_1000;
             }
-            else if (!firstScan && msg2.Length >= 3 && msg2[0] == 'M' && msg2[1] == 'o' && msg2[2] == 'd')
+            else if (!firstScan && receivedText.Length >= 3 && receivedText[0] == 'M' && receivedText[1] == 'o' && receivedText[2] == 'd')
             {
                 // Add Opticon check here 0x1b ASCII; 'Mod' MDC-200 Model
                 bCheckVersion = true;
@@ -441,33 +441,33 @@ namespace OpticonBarcodeScan
                 (type == (int)MODULE_TYPE.MDC_200))
             {
                 // Output happens only when the last byte of this read is CR. A read that ends
-                // mid-line waits for the next event with msg2 kept.
+                // mid-line waits for the next event with receivedText kept.
                 if (buffer != null && count > 0 && (buffer[offset + count - 1] == 13) //0x0d
-                    && isSupportBarCode && msg2 != "")
+                    && isSupportBarCode && receivedText != "")
                 {
                     if (!bCheckVersion && !bInitBarcodeRunning)
                     {
                         // Drops the CR that ends the scan; Enter and Tab come from the format options.
-                        msg2 = msg2.Replace("\r", "");
-                        SendEmulateKeyboardInput(msg2);
-                        msg2 = "";
+                        receivedText = receivedText.Replace("\r", "");
+                        SendEmulateKeyboardInput(receivedText);
+                        receivedText = "";
                     }
 
                     // for get version                
                     else if (type == (int)MODULE_TYPE.MDI_3100)
                     {
-                        sVersion = "Model = MDI-3100, Ver. = " + msg2;
-                        msg2 = "";
+                        sVersion = "Model = MDI-3100, Ver. = " + receivedText;
+                        receivedText = "";
                     }
                     else if (type == (int)MODULE_TYPE.MDL_1000)
                     {
-                        sVersion = "Model = MDL-1000, Ver. = " + msg2;
-                        msg2 = "";
+                        sVersion = "Model = MDL-1000, Ver. = " + receivedText;
+                        receivedText = "";
                     }
                     else
                     {
-                        sVersion = msg2;
-                        string s = msg2;
+                        sVersion = receivedText;
+                        string s = receivedText;
                         // Takes the first 7 characters of the last space-separated word containing
                         // "TC", if any, as the MDC-200 version. Otherwise the raw reply is used.
                         string[] words = s.Split(' ');
@@ -478,7 +478,7 @@ namespace OpticonBarcodeScan
                                 sVersion = "Model = MDC-200, Ver. = " + word.Substring(0, 7);
                             }
                         }
-                        msg2 = "";
+                        receivedText = "";
                     }
 
                     bCheckVersion = false;
@@ -494,7 +494,7 @@ namespace OpticonBarcodeScan
                 {
                     // Clears leftover partial data so the next scan does not start with a fragment
                     // of an earlier one.
-                    lock (msg2Lock) msg2 = ""; // clear receive data buffer
+                    lock (receivedTextLock) receivedText = ""; // clear receive data buffer
                     opticon_send("Z"); // laser on
                 }
             }
