@@ -132,7 +132,7 @@ namespace OpticonBarcodeScan
         /// Registered once per process; receivers must register the same "WM_BARCODE" name to get
         /// the same message id.
         /// </summary>
-        private static int msg_name = User32DLL.RegisterWindowMessage ("WM_BARCODE");
+        private static int msg_barcode = User32DLL.RegisterWindowMessage ("WM_BARCODE");
 
         public bool bAddEnter = false;
         public bool bAddTab = false;
@@ -172,12 +172,12 @@ namespace OpticonBarcodeScan
         public bool CheckComExistFree(string stCOM)
         {
             bool bComExist = false;
-            SerialPort serialComport = new SerialPort();
-            serialComport.PortName = stCOM;
+            SerialPort probePort = new SerialPort();
+            probePort.PortName = stCOM;
 
             try
             {
-                serialComport.Open();
+                probePort.Open();
                 bComExist = true;
             }
             catch (Exception e)
@@ -187,11 +187,11 @@ namespace OpticonBarcodeScan
 
             Thread.Sleep(100);
 
-            if (serialComport.IsOpen)
+            if (probePort.IsOpen)
             {
                 try
                 {
-                    serialComport.Close();
+                    probePort.Close();
                     bComExist = true;
                 }
                 catch (Exception e)
@@ -220,13 +220,13 @@ namespace OpticonBarcodeScan
         public bool IsComportReady()
         {
             String[] serialPortName = FormOpticonBarcode.GetPortNames();
-            if (Array.Exists(serialPortName, CheckSaurus))
+            if (Array.Exists(serialPortName, IsBarcodePortName))
                 return true;
             else
                 return false;
         }
 
-        static bool CheckSaurus(String s)
+        static bool IsBarcodePortName(String s)
         {
             string port = "COM" + FormOpticonBarcode.iPortNumber.ToString();
             if (s == port)
@@ -778,7 +778,7 @@ namespace OpticonBarcodeScan
                     clipboardThread.Join();
 
                     // notify all top-level windows
-                    User32DLL.SendNotifyMessage(0xFFFF, msg_name, 96, 0);
+                    User32DLL.SendNotifyMessage(0xFFFF, msg_barcode, 96, 0);
                 }
             }
         }
@@ -804,12 +804,12 @@ namespace OpticonBarcodeScan
         /// enter and tab are compared with "True" exactly, case included, so "true" counts as
         /// false.
         /// </summary>
-        public void SetFormat(string p, string s, string rs, string rw, string enter, string tab, string filter)
+        public void SetFormat(string prefix, string suffix, string regexSubst, string replaceWith, string enter, string tab, string filter)
         {
-            this.sPrefixText = p;
-            this.sSuffixText = s;
-            this.sRegexSubst = rs;
-            this.sReplaceWith = rw;
+            this.sPrefixText = prefix;
+            this.sSuffixText = suffix;
+            this.sRegexSubst = regexSubst;
+            this.sReplaceWith = replaceWith;
             this.sRegexFilter = filter;
 
             if (enter == "True")
@@ -829,7 +829,7 @@ namespace OpticonBarcodeScan
         private static int GetByteLen(byte[] array)
         {
             int index = 0;
-            int product = 0;
+            int length = 0;
 
             // array index row.
             index = 0;
@@ -838,16 +838,16 @@ namespace OpticonBarcodeScan
                 // end data.
                 if (array[index] == 0) // (INT)Array Null = Hearder
                 {
-                    return product;
+                    return length;
                 }
                 else
                 {
-                    product++;
+                    length++;
                 }
                 // next row.
                 index += 1;
             }
-            return product;
+            return length;
         }
 
         #region SendSpecial
