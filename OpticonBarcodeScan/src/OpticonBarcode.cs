@@ -467,10 +467,9 @@ namespace OpticonBarcodeScan
                     else
                     {
                         sVersion = receivedText;
-                        string s = receivedText;
                         // Takes the first 7 characters of the last space-separated word containing
                         // "TC", if any, as the MDC-200 version. Otherwise the raw reply is used.
-                        string[] words = s.Split(' ');
+                        string[] words = receivedText.Split(' ');
                         foreach (string word in words)
                         {
                             if (word.IndexOf("TC") != -1 && word.Length >= 7)
@@ -855,12 +854,11 @@ namespace OpticonBarcodeScan
         private static void Send(String s)
         {
             char c;
-            String ss = s;
 
             // for all char in string
-            for (int i = 0; i < ss.Length; i++)
+            for (int i = 0; i < s.Length; i++)
             {
-                c = ss[i];
+                c = s[i];
                 Send(c);
             }
         }

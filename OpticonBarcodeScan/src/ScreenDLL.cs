@@ -29,9 +29,7 @@ namespace OpticonBarcodeScan
             float dpiX = _DpiX;
             float dpiY = _DpiY;
 
-            int widthScale = dpiX == 96 ? 100 : dpiX == 120 ? 125 : 150;
-
-            return widthScale;
+            return dpiX == 96 ? 100 : dpiX == 120 ? 125 : 150;
         }
 
         public static int _DpiX
