@@ -270,7 +270,9 @@ namespace OpticonBarcodeScan
                 // once isSupportBarCode is set, and both flags are set together.
                 if (firstScan)
                 {
-                    if ((type == 1) || (type == 2) || (type == 3)) // Caution than Invalid command(1).
+                    if ((type == (int)MODULE_TYPE.MDI_3100)
+                        || (type == (int)MODULE_TYPE.MDL_1000)
+                        || (type == (int)MODULE_TYPE.MDC_200)) // Caution than Invalid command(1).
                     {
                         opticon_send("T5");
                         Thread.Sleep(50);
@@ -748,13 +750,13 @@ namespace OpticonBarcodeScan
                         // hold, after the Unicode text.
                         keybd_event(0x09, 0x0f, 0, 0);
                         Thread.Sleep(100);
-                        keybd_event(0x09, 0x0f, 0x2, 0);
+                        keybd_event(0x09, 0x0f, (uint)KEYEVENTF.KEYUP, 0);
                     }
                     if (bAddEnter == true)
                     {
                         keybd_event(0x0d, 0x1c, 0, 0);
                         Thread.Sleep(100);
-                        keybd_event(0x0d, 0x1c, 0x2, 0);
+                        keybd_event(0x0d, 0x1c, (uint)KEYEVENTF.KEYUP, 0);
                     }
                 }
                 else
