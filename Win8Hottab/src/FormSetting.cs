@@ -282,15 +282,13 @@ namespace Win8Hottab
 
         public string GetApplicationVersion()
         {
-            char[] delimiters;
             string[] strTestArray;
 
-            char[] charsToTrim = { '.' };
-            delimiters = charsToTrim;
+            char[] delimiters = { '.' };
 
             strTestArray = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString().Split(delimiters);
 
-            return strTestArray[0].ToString() + "." + strTestArray[1].ToString() + "." + strTestArray[2].ToString();
+            return strTestArray[0] + "." + strTestArray[1] + "." + strTestArray[2];
         }
 
         /// <summary>
@@ -356,7 +354,7 @@ namespace Win8Hottab
                 CreateParams cp = base.CreateParams;
                 // WS_EX_COMPOSITED double-buffers the form and all child controls together.
                 // WS_EX_TOOLWINDOW keeps the form out of the taskbar and Alt+Tab.
-                cp.ExStyle |= (int)0x02000000;  // Turn on WS_EX_COMPOSITED
+                cp.ExStyle |= 0x02000000;  // Turn on WS_EX_COMPOSITED
                 cp.ExStyle |= 0x80;  // Turn on WS_EX_TOOLWINDOW
                 return cp;
             }
@@ -386,17 +384,15 @@ namespace Win8Hottab
         /// </summary>
         public static string NowTimeString()
         {
-            string time;
             // The clock is read once, so every field comes from the same instant.
             DateTime now = DateTime.Now;
-            time = String.Format("{0:0000}", now.Year) + "/"
+            return String.Format("{0:0000}", now.Year) + "/"
                     + String.Format("{0:00}", now.Month) + "/"
                     + String.Format("{0:00}", now.Day) + " "
                     + String.Format("{0:00}", now.Hour) + ":"
                     + String.Format("{0:00}", now.Minute) + ":"
                     + String.Format("{0:00}", now.Second) + "."
                     + String.Format("{0:000}", now.Millisecond);
-            return time;
         }
 
         private void FormSetting_Load(object sender, EventArgs e)
@@ -1758,7 +1754,7 @@ namespace Win8Hottab
                                 // If the hot-swap call fails, a process message is posted to the
                                 // window titled FormMain, and the local battery state is left
                                 // unchanged.
-                                HotTabDLL.PostMessage((int)TmpRetVal, HotTabMessage_Loader.WM_MSGID_Process, 0, 0);
+                                HotTabDLL.PostMessage(TmpRetVal, HotTabMessage_Loader.WM_MSGID_Process, 0, 0);
                             }
                             else
                             {
@@ -1903,8 +1899,7 @@ namespace Win8Hottab
         {
             if (m.Msg == msg_update)
             {
-                IntPtr Data = new IntPtr();
-                Data = m.WParam;
+                IntPtr Data = m.WParam;
                 switch (Data.ToInt32())
                 {
                     case 0:
