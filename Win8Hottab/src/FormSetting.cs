@@ -282,13 +282,13 @@ namespace Win8Hottab
 
         public string GetApplicationVersion()
         {
-            string[] strTestArray;
+            string[] versionParts;
 
             char[] delimiters = { '.' };
 
-            strTestArray = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString().Split(delimiters);
+            versionParts = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString().Split(delimiters);
 
-            return strTestArray[0] + "." + strTestArray[1] + "." + strTestArray[2];
+            return versionParts[0] + "." + versionParts[1] + "." + versionParts[2];
         }
 
         /// <summary>
@@ -763,19 +763,19 @@ namespace Win8Hottab
 
             if (GlobalVar.GlobalVariable.BatteryLogSupport == 1)
             {
-                string b1, b2, s;
+                string sBattery1, sBattery2, sLogLine;
 
-                b1 = b1Percentage.ToString() + "\t" + b1Current.ToString() + "\t" + b1ChargingVoltage.ToString() + "\t" + b1RemainingCapacity.ToString() + "\t" + b1FullChargeCapacity.ToString() +
+                sBattery1 = b1Percentage.ToString() + "\t" + b1Current.ToString() + "\t" + b1ChargingVoltage.ToString() + "\t" + b1RemainingCapacity.ToString() + "\t" + b1FullChargeCapacity.ToString() +
                 "\t" + String.Format("0x{0:X4}", b1BatteryStatus) + "\t" + b1Temperature.ToString();
 
-                b2 = b2Percentage.ToString() + "\t" + b2Current.ToString() + "\t" + b2ChargingVoltage.ToString() + "\t" + b2RemainingCapacity.ToString() + "\t" + b2FullChargeCapacity.ToString() +
+                sBattery2 = b2Percentage.ToString() + "\t" + b2Current.ToString() + "\t" + b2ChargingVoltage.ToString() + "\t" + b2RemainingCapacity.ToString() + "\t" + b2FullChargeCapacity.ToString() +
                     "\t" + String.Format("0x{0:X4}", b2BatteryStatus) + "\t" + b2Temperature.ToString();
 
                 // Each log line is a tab-separated list of 7 fields per battery plus the AC status
                 // in hex, matching the header row written in the constructor.
-                s = "\t" + b1 + "\t" + b2 + "\t" + String.Format("0x{0:X}", bACStatus);
+                sLogLine = "\t" + sBattery1 + "\t" + sBattery2 + "\t" + String.Format("0x{0:X}", bACStatus);
 
-                FormMain.registryHandler.IniWriteValue("LOG", NowTimeString(), s, HotTabBatteryLogIniPath);
+                FormMain.registryHandler.IniWriteValue("LOG", NowTimeString(), sLogLine, HotTabBatteryLogIniPath);
             }
 
 
@@ -1143,29 +1143,29 @@ namespace Win8Hottab
                     // mode they become raw ADC levels, which differ while the charge bit is set. A
                     // charging battery reads higher for the same level, so its thresholds are
                     // higher.
-                    int tmp1 = 80;
-                    int tmp2 = 50;
+                    int iHighLevel = 80;
+                    int iMediumLevel = 50;
                     if (GlobalVar.GlobalVariable.SmallBatteryUseAtoD == 1)
                     {
                         if ((bACStatus & WMIO2_BAT2_CHARGE) == WMIO2_BAT2_CHARGE)
                         {
-                            tmp1 = 0xAA;
-                            tmp2 = 0x9F;
+                            iHighLevel = 0xAA;
+                            iMediumLevel = 0x9F;
                         }
                         else
                         {
-                            tmp1 = 0xa0;
-                            tmp2 = 0x9A;
+                            iHighLevel = 0xa0;
+                            iMediumLevel = 0x9A;
                         }
                     }
                     if (SecBat)
                     {
-                        if (BatteryTwoLifePrecent >= tmp1)
+                        if (BatteryTwoLifePrecent >= iHighLevel)
                         {
                             picBat2.Image = Properties.Resources.Rbat100;
                             Bat2LifePrecent.Text = "High";
                         }
-                        else if (BatteryTwoLifePrecent >= tmp2)
+                        else if (BatteryTwoLifePrecent >= iMediumLevel)
                         {
                             picBat2.Image = Properties.Resources.Rbat50;
                             Bat2LifePrecent.Text = "Medium";
@@ -1178,12 +1178,12 @@ namespace Win8Hottab
                     }
                     else
                     {
-                        if (BatteryTwoLifePrecent >= tmp1)
+                        if (BatteryTwoLifePrecent >= iHighLevel)
                         {
                             picBat2.Image = Properties.Resources.Bbat1001;
                             Bat2LifePrecent.Text = "High";
                         }
-                        else if (BatteryTwoLifePrecent >= tmp2)
+                        else if (BatteryTwoLifePrecent >= iMediumLevel)
                         {
                             picBat2.Image = Properties.Resources.Bbat501;
                             Bat2LifePrecent.Text = "Medium";
@@ -1733,7 +1733,7 @@ namespace Win8Hottab
 
         private void BatteryHotSwap_Click(object sender, EventArgs e)
         {
-            int TmpRetVal;
+            int hwnd;
             PictureBox pic = sender as PictureBox;
 
             if (GlobalVar.GlobalVariable.SoftwareHotSwapSupport == 1)
@@ -1747,14 +1747,14 @@ namespace Win8Hottab
                     {
                         try
                         {
-                            TmpRetVal = HotTabDLL.FindWindow(null, "FormMain");
+                            hwnd = HotTabDLL.FindWindow(null, "FormMain");
 
                             if (!HotTabDLL.WinIO_SetHotSwap())
                             {
                                 // If the hot-swap call fails, a process message is posted to the
                                 // window titled FormMain, and the local battery state is left
                                 // unchanged.
-                                HotTabDLL.PostMessage(TmpRetVal, HotTabMessage_Loader.WM_MSGID_Process, 0, 0);
+                                HotTabDLL.PostMessage(hwnd, HotTabMessage_Loader.WM_MSGID_Process, 0, 0);
                             }
                             else
                             {
