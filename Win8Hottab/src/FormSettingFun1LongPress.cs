@@ -111,7 +111,7 @@ namespace Win8Hottab
         {
             CheckPanelLayout();
 
-            bool bOptionName = true;
+            bool bCustomProgram = true;
             FormMain.registryHandler.RegistryRead("F1L", ref sAPName);
 
             for (int Index = 0; Index < 7; Index++)
@@ -122,7 +122,7 @@ namespace Win8Hottab
                 if (panelCollection[Index].Name.Equals(sAPName))
                 {
                     panelCollection[Index].BackColor = System.Drawing.Color.DarkOrange;
-                    bOptionName = false;
+                    bCustomProgram = false;
 
                     switch (panelCollection[Index].Name)
                     {
@@ -185,7 +185,7 @@ namespace Win8Hottab
             // No panel name matched, so the stored value is taken as a custom program path and
             // only its file name without extension is shown. A value such as C:\Tools\app.exe
             // would display "app".
-            if (bOptionName)
+            if (bCustomProgram)
             {
                 labelComsumer.Text = Path.GetFileNameWithoutExtension(sAPName);
 

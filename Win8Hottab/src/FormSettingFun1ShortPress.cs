@@ -99,7 +99,7 @@ namespace Win8Hottab
             CheckPanelLayout();
 
 
-            bool flag = true;
+            bool bCustomProgram = true;
 
             // "F1S" holds either the Name of one of the panels or a full program path from the
             // file dialog. Panel names are matched case-sensitively here, and any value that
@@ -114,7 +114,7 @@ namespace Win8Hottab
                     // repeated in Label_Click, pictureBoxSearch_Click and pictureBoxDel_Click, so
                     // all four must change together.
                     panelCollection[x].BackColor = Color.DarkOrange;
-                    flag = false;
+                    bCustomProgram = false;
                     switch (panelCollection[x].Name)
                     {
                         case "InternetExplorer":
@@ -171,7 +171,7 @@ namespace Win8Hottab
                 }
                 
             }
-            if (flag)
+            if (bCustomProgram)
             {
                 // Only the bare file name is shown, so a stored "C:\Tools\scan.exe" appears as
                 // "scan".

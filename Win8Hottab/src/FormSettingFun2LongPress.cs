@@ -142,7 +142,7 @@ namespace Win8Hottab
         {
             CheckPanelLayout();
 
-            bool bOptionName = true;
+            bool bCustomProgram = true;
             FormMain.registryHandler.RegistryRead(RegistryName, ref sAPName);
 
             for (int Index = 0; Index < 7; Index++)
@@ -153,7 +153,7 @@ namespace Win8Hottab
                 if (panelCollection[Index].Name.Equals(sAPName))
                 {
                     panelCollection[Index].BackColor = System.Drawing.Color.DarkOrange;
-                    bOptionName = false;
+                    bCustomProgram = false;
 
                     switch (panelCollection[Index].Name)
                     {
@@ -216,7 +216,7 @@ namespace Win8Hottab
             // No panel name matched, so the stored value is taken as a custom program path and
             // only its file name without extension is shown. A value such as C:\Tools\app.exe
             // would display "app".
-            if (bOptionName)
+            if (bCustomProgram)
             {
                 labelComsumer.Text = Path.GetFileNameWithoutExtension(sAPName);
 

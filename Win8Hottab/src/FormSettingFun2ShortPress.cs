@@ -115,21 +115,21 @@ namespace Win8Hottab
         private void FormSettingFun1_Load(object sender, EventArgs e)
         {
             CheckPanelLayout();
-            Boolean k = true;
+            Boolean bCustomProgram = true;
 
             // sAPName starts as "", so the last saved value is shown on load; the panel
             // highlighted in the designer is overwritten by the loop below.
             FormMain.registryHandler.RegistryRead("F2S", ref sAPName);            
 
             // The saved value is either a panel Name, matched case-sensitively, or a program path
-            // written by pictureBoxSearch_Click. If no panel matches, none is highlighted and k
-            // stays true.
+            // written by pictureBoxSearch_Click. If no panel matches, none is highlighted and
+            // bCustomProgram stays true.
             for (int i = 0; i < 7; i++)
             {
                 if (panelCollection[i].Name.Equals(sAPName))
                 {
                     panelCollection[i].BackColor = Color.DarkOrange;
-                    k = false;
+                    bCustomProgram = false;
 
                     switch (panelCollection[i].Name)
                     {
@@ -201,7 +201,7 @@ namespace Win8Hottab
             }
             // No panel matched, so the value is taken as a program path and only its file name is
             // shown, e.g. a saved "C:\Tools\scan.exe" shows "scan".
-            if (k)
+            if (bCustomProgram)
             {
                 labelComsumer.Text = Path.GetFileNameWithoutExtension(sAPName);
             }

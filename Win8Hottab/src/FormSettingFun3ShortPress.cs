@@ -169,7 +169,7 @@ namespace Win8Hottab
         private void FormSettingFun1_Load(object sender, EventArgs e)
         {
             CheckPanelLayout();
-            bool isShow = true;
+            bool bCustomProgram = true;
             // If the value is empty, no panel matches and the custom label shows an empty name.
             FormMain.registryHandler.RegistryRead("F3S", ref sAPName);
             //置反顯示色且加反灰顯示文字
@@ -180,7 +180,7 @@ namespace Win8Hottab
                 if (panelCollection[i].Name.Equals(sAPName) == true)
                 {
                     panelCollection[i].BackColor = Color.DarkOrange;
-                    isShow = false;
+                    bCustomProgram = false;
                     switch (panelCollection[i].Name)
                     {
                         case "InternetExplorer":
@@ -235,7 +235,7 @@ namespace Win8Hottab
                     }
                 }
             }
-            if (isShow)
+            if (bCustomProgram)
             {
                 labelComsumer.Text = Path.GetFileNameWithoutExtension(sAPName);
             }
