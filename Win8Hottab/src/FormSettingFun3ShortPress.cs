@@ -126,10 +126,10 @@ namespace Win8Hottab
         {
             get
             {
-                CreateParams cqpram = base.CreateParams;
-                cqpram.ExStyle |= 0x02000000;
-                cqpram.ExStyle |= 0x00000080;
-                return cqpram;
+                CreateParams cp = base.CreateParams;
+                cp.ExStyle |= 0x02000000;
+                cp.ExStyle |= 0x00000080;
+                return cp;
             }
         }
         public void ShowForm()
