@@ -190,14 +190,14 @@ namespace Win8Hottab
         {
             // This handler expects a PictureBox sender, because the cast result is used without a
             // null check.
-            PictureBox tmpPB = sender as PictureBox;
-            tmpPB.BackColor = Color.DimGray;
+            PictureBox pic = sender as PictureBox;
+            pic.BackColor = Color.DimGray;
         }
 
         private void Pic_MouseLeave(object sender, EventArgs e)
         {
-            PictureBox tmpPB = sender as PictureBox;
-            tmpPB.BackColor = Color.Black;
+            PictureBox pic = sender as PictureBox;
+            pic.BackColor = Color.Black;
         }
 
         private void Label_Click(object sender, EventArgs e)
@@ -209,13 +209,13 @@ namespace Win8Hottab
 
             if (sender is Panel)
             {
-                Panel tmpPA = sender as Panel;
-                iTabIndex = tmpPA.TabIndex;
+                Panel panel = sender as Panel;
+                iTabIndex = panel.TabIndex;
             }
             else if (sender is Label)
             {
-                Label tmpLa = sender as Label;
-                iTabIndex = tmpLa.TabIndex;
+                Label label = sender as Label;
+                iTabIndex = label.TabIndex;
             }
            
 

@@ -238,27 +238,27 @@ namespace Win8Hottab
         /// </summary>
         private void Label_Click(object sender, EventArgs e)
         {
-            // A sender that is neither a Panel nor a Label keeps i at 0 and selects the first
-            // slot.
-            int i = 0;          
+            // A sender that is neither a Panel nor a Label keeps iTabIndex at 0 and selects the
+            // first slot.
+            int iTabIndex = 0;          
 
             if (sender is Panel)
             {
                 Panel panel = sender as Panel;
-                i = panel.TabIndex;
+                iTabIndex = panel.TabIndex;
             }
 
             else if (sender is Label)
             {
                 Label label = sender as Label;
-                i = label.TabIndex;
+                iTabIndex = label.TabIndex;
             }
 
             // Every other slot is reset to black with its plain icon, so exactly one option stays
             // highlighted.
             for (int j = 0; j < 7; j++)
             {
-                if (i == j)
+                if (iTabIndex == j)
                 {
                     panelCollection[j].BackColor = Color.DarkOrange;
                     // Only the chosen slot is written, so one click stores one value under "F2S",
