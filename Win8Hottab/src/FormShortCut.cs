@@ -71,7 +71,7 @@ namespace Win8Hottab
             if (openFileDlg.ShowDialog() == DialogResult.OK)
             {
                 string filename = openFileDlg.FileName;
-                PictureBox temp = sender as PictureBox;
+                PictureBox pic = sender as PictureBox;
                 Icon[] LargeIcons = null;
 
                 // The match is a case-insensitive substring test, so any path containing ".exe"
@@ -80,7 +80,7 @@ namespace Win8Hottab
                 {
                     // Dispatches on the sender's Name, so renaming a search box in the designer
                     // silently stops that slot from saving.
-                    switch (temp.Name)
+                    switch (pic.Name)
                     {
                         case "picSearchIconBox0":
                             LargeIcons = null;
@@ -352,9 +352,9 @@ namespace Win8Hottab
         /// </summary>
         private void IconBox_Click(object sender, EventArgs e)
         {
-            PictureBox temp = sender as PictureBox;
+            PictureBox pic = sender as PictureBox;
             string file_path = "";
-            switch (temp.Name)
+            switch (pic.Name)
             {
                 case "PicIconBox0":
                     FormMain.registryHandler.RegistryRead("PicIconBox0", ref file_path);
@@ -408,21 +408,21 @@ namespace Win8Hottab
         /// </summary>
         private void labelInbox_Click(object sender, EventArgs e)
         {
-            string temp = "";
+            string sName = "";
             // Other sender types leave the name empty, match no case and end in a swallowed start
             // failure.
             if (sender is Panel)
             {
-                Panel temp_panel = sender as Panel;
-                temp = temp_panel.Name;
+                Panel panel = sender as Panel;
+                sName = panel.Name;
             }
             else if (sender is Label)
             {
-                Label temp_label = sender as Label;
-                temp = temp_label.Name;
+                Label label = sender as Label;
+                sName = label.Name;
             }
             string file_path = "";
-            switch (temp)
+            switch (sName)
             {
                 case "labelInbox0":
                 case "panel0":
@@ -474,53 +474,53 @@ namespace Win8Hottab
         {
             if (FormMain.isAdministrator == false)
                 return;
-            PictureBox temp = sender as PictureBox;
+            PictureBox pic = sender as PictureBox;
             // A single space is written rather than an empty string, and it fails the File.Exists
             // test at startup so the slot loads as empty.
-            string temp_write_reg = " ";
+            string sEmptySlot = " ";
             // Dispatches on the delete box's Name, so the designer names must keep the
             // pictureBoxDel prefix and slot digit.
-            switch (temp.Name)
+            switch (pic.Name)
             {
                 case "pictureBoxDel0":
                     labelInbox0.Text = "Empty";
                     PicIconBox0.Image = global::Win8Hottab.Properties.Resources.ShortCut;
-                    FormMain.registryHandler.RegistryWrite(this.PicIconBox0.Name, temp_write_reg);
+                    FormMain.registryHandler.RegistryWrite(this.PicIconBox0.Name, sEmptySlot);
                     break;
                 case "pictureBoxDel1":
                     labelInbox1.Text = "Empty";
                     PicIconBox1.Image = global::Win8Hottab.Properties.Resources.ShortCut;
-                    FormMain.registryHandler.RegistryWrite(this.PicIconBox1.Name, temp_write_reg);
+                    FormMain.registryHandler.RegistryWrite(this.PicIconBox1.Name, sEmptySlot);
                     break;
                 case "pictureBoxDel2":
                     labelInbox2.Text = "Empty";
                     PicIconBox2.Image = global::Win8Hottab.Properties.Resources.ShortCut;
-                    FormMain.registryHandler.RegistryWrite(this.PicIconBox2.Name, temp_write_reg);
+                    FormMain.registryHandler.RegistryWrite(this.PicIconBox2.Name, sEmptySlot);
                     break;
                 case "pictureBoxDel3":
                     labelInbox3.Text = "Empty";
                     PicIconBox3.Image = global::Win8Hottab.Properties.Resources.ShortCut;
-                    FormMain.registryHandler.RegistryWrite(this.PicIconBox3.Name, temp_write_reg);
+                    FormMain.registryHandler.RegistryWrite(this.PicIconBox3.Name, sEmptySlot);
                     break;
                 case "pictureBoxDel4":
                     labelInbox4.Text = "Empty";
                     PicIconBox4.Image = global::Win8Hottab.Properties.Resources.ShortCut;
-                    FormMain.registryHandler.RegistryWrite(this.PicIconBox4.Name, temp_write_reg);
+                    FormMain.registryHandler.RegistryWrite(this.PicIconBox4.Name, sEmptySlot);
                     break;
                 case "pictureBoxDel5":
                     labelInbox5.Text = "Empty";
                     PicIconBox5.Image = global::Win8Hottab.Properties.Resources.ShortCut;
-                    FormMain.registryHandler.RegistryWrite(this.PicIconBox5.Name, temp_write_reg);
+                    FormMain.registryHandler.RegistryWrite(this.PicIconBox5.Name, sEmptySlot);
                     break;
                 case "pictureBoxDel6":
                     labelInbox6.Text = "Empty";
                     PicIconBox6.Image = global::Win8Hottab.Properties.Resources.ShortCut;
-                    FormMain.registryHandler.RegistryWrite(this.PicIconBox6.Name, temp_write_reg);
+                    FormMain.registryHandler.RegistryWrite(this.PicIconBox6.Name, sEmptySlot);
                     break;
                 case "pictureBoxDel7":
                     labelInbox7.Text = "Empty";
                     PicIconBox7.Image = global::Win8Hottab.Properties.Resources.ShortCut;
-                    FormMain.registryHandler.RegistryWrite(this.PicIconBox7.Name, temp_write_reg);
+                    FormMain.registryHandler.RegistryWrite(this.PicIconBox7.Name, sEmptySlot);
                     break;
             }
         }
