@@ -531,12 +531,12 @@ namespace Win8Hottab
                 BatteryLowTempCheckBox.Visible = false;
             }
 
-           string oldSettingKey1 = "";
-           string oldSettingKey2 = "";
-           FormMain.registryHandler.RegistryRead("VOLUP", ref oldSettingKey1);
-           FormMain.registryHandler.RegistryRead("VOLDOWN", ref oldSettingKey2);
-           GlobalVar.GlobalVariable.FnKey.VOLUP.Short = oldSettingKey1;
-           GlobalVar.GlobalVariable.FnKey.VOLDOWN.Short = oldSettingKey2;
+           string sVolUpAction = "";
+           string sVolDownAction = "";
+           FormMain.registryHandler.RegistryRead("VOLUP", ref sVolUpAction);
+           FormMain.registryHandler.RegistryRead("VOLDOWN", ref sVolDownAction);
+           GlobalVar.GlobalVariable.FnKey.VOLUP.Short = sVolUpAction;
+           GlobalVar.GlobalVariable.FnKey.VOLDOWN.Short = sVolDownAction;
 
             // Volume is highlighted only when both VOLUP and VOLDOWN are mapped to "VOLUME",
             // compared case-insensitively. Any other mix highlights brightness.
@@ -1856,16 +1856,16 @@ namespace Win8Hottab
         private void AutoUpdate_Registry_Load()
         {
             // load registry
-            string bool_check = "";
-            if (!FormMain.registryHandler.RegistryRead("CHECK_UPDATE", ref bool_check))//read value into bool_check; if failed, write the default
+            string sCheckUpdate = "";
+            if (!FormMain.registryHandler.RegistryRead("CHECK_UPDATE", ref sCheckUpdate))//read value into sCheckUpdate; if failed, write the default
             {
-                bool_check = "FALSE";
-                FormMain.registryHandler.RegistryWrite("CHECK_UPDATE", bool_check);
+                sCheckUpdate = "FALSE";
+                FormMain.registryHandler.RegistryWrite("CHECK_UPDATE", sCheckUpdate);
             }
             // An unreadable value is first replaced by "FALSE" and written back. Convert.ToBoolean
             // accepts "TRUE"/"FALSE" in any case, but throws on other text already stored under
             // the key.
-            bCheckForUpdate = Convert.ToBoolean(bool_check);
+            bCheckForUpdate = Convert.ToBoolean(sCheckUpdate);
 
 
             if (bCheckForUpdate)
