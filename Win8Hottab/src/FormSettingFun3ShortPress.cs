@@ -159,7 +159,7 @@ namespace Win8Hottab
                 HotTabDLL.InitinalLocationWidth(iFormWidth, this);
             }
 
-            if (!(Height < Screen.PrimaryScreen.WorkingArea.Height))
+            if (Height >= Screen.PrimaryScreen.WorkingArea.Height)
                 Height = Screen.PrimaryScreen.Bounds.Height;
         }
         /// <summary>
