@@ -138,7 +138,7 @@ namespace Win8Hottab
         /// reflect the registry as it was at first show, and later changes come only from this
         /// form's own handlers.
         /// </summary>
-        private void FormSettingFun1_Load(object sender, EventArgs e)
+        private void FormSettingFun2LongPress_Load(object sender, EventArgs e)
         {
             CheckPanelLayout();
 

@@ -541,7 +541,7 @@ namespace Win8Hottab
             this.ShowInTaskbar = false;
             this.Text = "FormSettingFun1";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.FormSettingFun1_Load);
+            this.Load += new System.EventHandler(this.FormSettingFun2ShortPress_Load);
             this.InternetExplorer.ResumeLayout(false);
             this.InternetExplorer.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxIE)).EndInit();

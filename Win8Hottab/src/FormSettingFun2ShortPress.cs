@@ -112,7 +112,7 @@ namespace Win8Hottab
                 this.Height = Screen.PrimaryScreen.Bounds.Height; 
         }
 
-        private void FormSettingFun1_Load(object sender, EventArgs e)
+        private void FormSettingFun2ShortPress_Load(object sender, EventArgs e)
         {
             CheckPanelLayout();
             Boolean bCustomProgram = true;

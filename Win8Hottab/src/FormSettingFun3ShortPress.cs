@@ -166,7 +166,7 @@ namespace Win8Hottab
         /// Restores the highlight from the registry. If "F3S" matches no panel Name, the value is
         /// treated as a custom program path and only its file name is shown.
         /// </summary>
-        private void FormSettingFun1_Load(object sender, EventArgs e)
+        private void FormSettingFun3ShortPress_Load(object sender, EventArgs e)
         {
             CheckPanelLayout();
             bool bCustomProgram = true;
@@ -1059,7 +1059,7 @@ namespace Win8Hottab
             ShowInTaskbar = false;
             Text = "FormSettingFun1";
             TopMost = true;
-            Load += new System.EventHandler(FormSettingFun1_Load);
+            Load += new System.EventHandler(FormSettingFun3ShortPress_Load);
             InternetExplorer.ResumeLayout(false);
             InternetExplorer.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(pictureBoxIE)).EndInit();
