@@ -264,23 +264,23 @@ namespace Win8Hottab
         /// </summary>
         private void Label_Click(object sender, EventArgs e)
         {
-            int MyIndex = 0;
+            int iTabIndex = 0;
             if (sender is Panel)
             {
-                Panel MyPanel = (Panel)sender;
-                MyIndex = MyPanel.TabIndex;
+                Panel panel = (Panel)sender;
+                iTabIndex = panel.TabIndex;
             }
             else if (sender is Label)
             {
-                Label MyLabel = (Label)sender;
-                MyIndex = MyLabel.TabIndex;
+                Label label = (Label)sender;
+                iTabIndex = label.TabIndex;
             }
 
             // Only the matching slot is written to the registry. Every other slot is drawn
             // unselected, and the custom label is cleared.
             for (int i = 0; i < 7; i++)
             {
-                if (MyIndex == i)
+                if (iTabIndex == i)
                 {
                     panelCollection[i].BackColor = Color.DarkOrange;
                     // Stores the panel Name, not the label text. Load and the reset handler
