@@ -349,22 +349,22 @@ namespace Win8Hottab
                 // other two buttons share the space above and below it.
                 bgBoxMainSnapshot.Width = (int)(bgPanelSnapshot.Width * 0.7);
                 bgBoxMainSnapshot.Height = (int)(bgBoxMainSnapshot.Width / 1.5);
-                bgBoxMainSnapshot.Top = (int)((bgPanelSnapshot.Height - bgBoxMainSnapshot.Height) / 2);
-                bgBoxMainSnapshot.Left = (int)((bgPanelSnapshot.Width - bgBoxMainSnapshot.Width) / 2);
+                bgBoxMainSnapshot.Top = (bgPanelSnapshot.Height - bgBoxMainSnapshot.Height) / 2;
+                bgBoxMainSnapshot.Left = (bgPanelSnapshot.Width - bgBoxMainSnapshot.Width) / 2;
 
                 bgBoxCameraSwitch.Height = (int)(((bgPanelSnapshot.Height - bgBoxMainSnapshot.Bottom) / 2) * 0.95);
                 bgBoxCameraSwitch.Width = (int)(bgBoxCameraSwitch.Height * 1.5f);
-                bgBoxCameraSwitch.Top = (int)(0);
-                bgBoxCameraSwitch.Left = (int)((bgPanelSnapshot.Width - bgBoxCameraSwitch.Width) / 2);
+                bgBoxCameraSwitch.Top = 0;
+                bgBoxCameraSwitch.Left = (bgPanelSnapshot.Width - bgBoxCameraSwitch.Width) / 2;
 
                 bgBoxFolderOpen.Height = (int)(((bgPanelSnapshot.Height - bgBoxMainSnapshot.Bottom) / 2) * 0.95);
                 bgBoxFolderOpen.Width = (int)(bgBoxFolderOpen.Height * 1.5f);
-                bgBoxFolderOpen.Top = (int)(bgPanelSnapshot.Height - bgBoxFolderOpen.Height);
-                bgBoxFolderOpen.Left = (int)((bgPanelSnapshot.Width - bgBoxFolderOpen.Width) / 2);
+                bgBoxFolderOpen.Top = bgPanelSnapshot.Height - bgBoxFolderOpen.Height;
+                bgBoxFolderOpen.Left = (bgPanelSnapshot.Width - bgBoxFolderOpen.Width) / 2;
 
                 pictureBoxPreviewICON.Width = bgBoxFolderOpen.Width;
                 pictureBoxPreviewICON.Height = bgBoxFolderOpen.Height;
-                pictureBoxPreviewICON.Top = (int)(bgBoxMainSnapshot.Bottom + (bgBoxFolderOpen.Top - bgBoxMainSnapshot.Bottom - pictureBoxPreviewICON.Height) / 2);
+                pictureBoxPreviewICON.Top = bgBoxMainSnapshot.Bottom + (bgBoxFolderOpen.Top - bgBoxMainSnapshot.Bottom - pictureBoxPreviewICON.Height) / 2;
                 pictureBoxPreviewICON.Left = bgBoxFolderOpen.Left;
 
                 // Move the snapshot button, folder button and preview icon up so the snapshot
@@ -376,39 +376,39 @@ namespace Win8Hottab
             }
             else
             {
-                bgBoxMainSnapshot.Width = (int)(bgPanelSnapshot.Width / 4);
+                bgBoxMainSnapshot.Width = bgPanelSnapshot.Width / 4;
                 bgBoxMainSnapshot.Height = (int)(bgBoxMainSnapshot.Width / 1.5);
-                bgBoxMainSnapshot.Left = (int)((bgPanelSnapshot.Width - bgBoxMainSnapshot.Width) / 2);
-                bgBoxMainSnapshot.Top = (int)((bgPanelSnapshot.Height - bgBoxMainSnapshot.Height) / 2);
+                bgBoxMainSnapshot.Left = (bgPanelSnapshot.Width - bgBoxMainSnapshot.Width) / 2;
+                bgBoxMainSnapshot.Top = (bgPanelSnapshot.Height - bgBoxMainSnapshot.Height) / 2;
 
                 bgBoxCameraSwitch.Width = (int)(((bgPanelSnapshot.Width - bgBoxMainSnapshot.Width) / 2) * 0.95);
                 bgBoxCameraSwitch.Height = (int)(bgBoxCameraSwitch.Width / 1.5f);
-                bgBoxCameraSwitch.Top = (int)(bgPanelSnapshot.Height - bgBoxCameraSwitch.Height);
-                bgBoxCameraSwitch.Left = (int)(bgPanelSnapshot.Width - bgBoxCameraSwitch.Width);
+                bgBoxCameraSwitch.Top = bgPanelSnapshot.Height - bgBoxCameraSwitch.Height;
+                bgBoxCameraSwitch.Left = bgPanelSnapshot.Width - bgBoxCameraSwitch.Width;
 
                 if (bgBoxCameraSwitch.Height * 2 > bgPanelSnapshot.Height)
                 {
                     bgBoxFolderOpen.Height = (int)((bgPanelSnapshot.Height / 2) * 0.95);
                     bgBoxFolderOpen.Width = (int)(bgBoxFolderOpen.Height * 1.5f);
-                    bgBoxFolderOpen.Top = (int)(bgPanelSnapshot.Height - bgBoxFolderOpen.Height);
-                    bgBoxFolderOpen.Left = (int)(0);
+                    bgBoxFolderOpen.Top = bgPanelSnapshot.Height - bgBoxFolderOpen.Height;
+                    bgBoxFolderOpen.Left = 0;
 
                     bgBoxCameraSwitch.Width = bgBoxFolderOpen.Width;
                     bgBoxCameraSwitch.Height = bgBoxFolderOpen.Height;
-                    bgBoxCameraSwitch.Top = (int)(bgPanelSnapshot.Height - bgBoxCameraSwitch.Height);
-                    bgBoxCameraSwitch.Left = (int)(bgPanelSnapshot.Width - bgBoxCameraSwitch.Width);
+                    bgBoxCameraSwitch.Top = bgPanelSnapshot.Height - bgBoxCameraSwitch.Height;
+                    bgBoxCameraSwitch.Left = bgPanelSnapshot.Width - bgBoxCameraSwitch.Width;
                 }
                 else
                 {
                     bgBoxFolderOpen.Width = bgBoxCameraSwitch.Width;
                     bgBoxFolderOpen.Height = bgBoxCameraSwitch.Height;
-                    bgBoxFolderOpen.Top = (int)(bgPanelSnapshot.Height - bgBoxFolderOpen.Height);
-                    bgBoxFolderOpen.Left = (int)(0);
+                    bgBoxFolderOpen.Top = bgPanelSnapshot.Height - bgBoxFolderOpen.Height;
+                    bgBoxFolderOpen.Left = 0;
                 }
 
                 pictureBoxPreviewICON.Width = bgBoxFolderOpen.Width;
                 pictureBoxPreviewICON.Height = bgBoxFolderOpen.Height;
-                pictureBoxPreviewICON.Top = (int)((bgPanelSnapshot.Height - bgBoxFolderOpen.Height * 2) / 2);
+                pictureBoxPreviewICON.Top = (bgPanelSnapshot.Height - bgBoxFolderOpen.Height * 2) / 2;
                 pictureBoxPreviewICON.Left = 0;
 
                 bgPanelResolution.Left = bgPanelMainCamera.Left + bgBoxMainResolution.Left;
@@ -616,7 +616,7 @@ namespace Win8Hottab
         {
             FormCameraFullScreen_Resize();
 
-            bgPanelGroup.SendUnselected((BGPanel)null);
+            bgPanelGroup.SendUnselected(null);
             bgPanelMainCamera.Visible = true;
 
             // The camera is not opened here. It starts about one second later from
@@ -1482,7 +1482,7 @@ namespace Win8Hottab
 			myImageCodecInfo = GetEncoderInfo("image/jpeg");
 			myEncoder = System.Drawing.Imaging.Encoder.Quality;
 			// JPEG quality is from 0 to 100 and comes from VIDEOQUALITY.
-			myEncoderParameter = new EncoderParameter(myEncoder, (long)VIDEOQUALITY);
+			myEncoderParameter = new EncoderParameter(myEncoder, VIDEOQUALITY);
 			myEncoderParameters.Param[0] = myEncoderParameter;
 
 			// Saved through a FileStream so that the file lands where the program's file calls look for it.
