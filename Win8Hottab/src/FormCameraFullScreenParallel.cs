@@ -1424,7 +1424,7 @@ namespace Win8Hottab
 		/// Copies the image, optionally crops it horizontally, and saves it as JPEG. Other type
 		/// values keep the full width.
 		/// </summary>
-		private void ImageCut(System.Drawing.Image im, int type, string patch)
+		private void ImageCut(System.Drawing.Image im, int type, string path)
 		{
 			// Cut image
 			Bitmap bMap = new Bitmap(im);
@@ -1455,27 +1455,27 @@ namespace Win8Hottab
 			Bitmap tmpMap = new Bitmap(newWidth, oldHeight);
 			Graphics tmpg = Graphics.FromImage(tmpMap);
 
-			newWidth = 0;
+			int cropLeft = 0;
 
 			if (type == (int)BGImageCutType.cutFourToThree)
 			{
-				newWidth = System.Convert.ToInt32(oldWidth / 8f);
+				cropLeft = System.Convert.ToInt32(oldWidth / 8f);
 			}
 			else if (type == (int)BGImageCutType.cutSixteenToNine)
 			{
-				newWidth = System.Convert.ToInt32((oldWidth - oldWidth * 0.5625) / 2d);
+				cropLeft = System.Convert.ToInt32((oldWidth - oldWidth * 0.5625) / 2d);
 			}
 			else
 			{
-				newWidth = 0;
+				cropLeft = 0;
 			}
 
-			RectangleF element0 = new RectangleF(0, 0, oldWidth, oldHeight);
-			RectangleF element1 = new RectangleF(newWidth, 0, oldWidth, oldHeight);
+			RectangleF destRect = new RectangleF(0, 0, oldWidth, oldHeight);
+			RectangleF sourceRect = new RectangleF(cropLeft, 0, oldWidth, oldHeight);
 
 			// Source rectangle starts at the crop offset. Anything beyond the target bitmap's
 			// width is clipped.
-			tmpg.DrawImage(im, element0, element1, GraphicsUnit.Pixel);
+			tmpg.DrawImage(im, destRect, sourceRect, GraphicsUnit.Pixel);
 			
 			// encoder parameters setup, quality(100~0)
 			myEncoderParameters = new EncoderParameters(1);
@@ -1486,7 +1486,7 @@ namespace Win8Hottab
 			myEncoderParameters.Param[0] = myEncoderParameter;
 
 			// Saved through a FileStream so that the file lands where the program's file calls look for it.
-			using (FileStream stream = System.IO.File.Create(patch))
+			using (FileStream stream = System.IO.File.Create(path))
 				tmpMap.Save(stream, myImageCodecInfo, myEncoderParameters);
 
 			g.Dispose();
