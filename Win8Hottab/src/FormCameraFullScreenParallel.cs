@@ -1143,13 +1143,12 @@ namespace Win8Hottab
 
                     pictureBoxPreviewICON.Image = bitmap;
 
-                    Image cutimage = bitmap;
-                    cam.CurrentImage = cutimage;
+                    cam.CurrentImage = bitmap;
                     if (ipPrevious != IntPtr.Zero)
                         Marshal.FreeCoTaskMem(ipPrevious);
 
                     // Saves through ImageCut using the quality set from the registry.
-                    ImageCut(cutimage, 0, pictureName);
+                    ImageCut(bitmap, 0, pictureName);
                     Cursor.Current = Cursors.Default;
                     bgSnapshotOff_CheckFlash();
                     CameraClickSecond = 15;
