@@ -2465,10 +2465,8 @@ namespace Win8Hottab
         {
             bool bRet = true;
             string fullName = "";
-            string folderPath = "";
             sWarning = "";
-            folderPath = path;
-            fullName = folderPath + @"\095E36FD-1205-4CFA-9E9D-81A88BABDF70.txt";
+            fullName = path + @"\095E36FD-1205-4CFA-9E9D-81A88BABDF70.txt";
             try
             {
                 if (!System.IO.Directory.Exists(path))
@@ -2492,10 +2490,10 @@ namespace Win8Hottab
                     byte[] title = new System.Text.UTF8Encoding(true).GetBytes("This is some text in the file.");
                     fs.Write(title, 0, title.Length);
                 }
-                using (StreamReader sw = System.IO.File.OpenText(fullName))
+                using (StreamReader sr = System.IO.File.OpenText(fullName))
                 {
                     string s = "";
-                    while ((s = sw.ReadLine()) != null)
+                    while ((s = sr.ReadLine()) != null)
                     {
                     }
                 }
