@@ -2257,8 +2257,7 @@ namespace Win8Hottab
                 {
                     VIDEODEVICE = VIDEO_FRONT_DEVICE;
                     GlobalVariable.FlashControlType = 0;
-                    string pictureres = "";
-                    pictureres = "1600 x 1200";
+                    string pictureres = "1600 x 1200";
                     registryHandler.RegistryWrite("CameraPictureResolution", pictureres);
                     string[] strarray = pictureres.Split('x');
                     VIDEOWIDTH = int.Parse(strarray[0]);
