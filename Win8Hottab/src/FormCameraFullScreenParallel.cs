@@ -85,7 +85,7 @@ namespace Win8Hottab
                 formCameraFullScreen.Dispose();
                 // Restore the flash type saved at open, because the front camera overwrites it
                 // with 0.
-                GlobalVariable.FlashControlType = CameraFlashStatus;
+                GlobalVariable.FlashControlType = SavedFlashControlType;
                 // reset rotation
                 if (GlobalVariable.FixedCameraRotate == 1)
                 {
@@ -212,7 +212,7 @@ namespace Win8Hottab
         private BGBox bgBoxFlashOn;
         private BGBox bgBoxFlashOff;
         static private int ResolutionSwitchSecond = -1;
-        static private uint CameraFlashStatus = 0;
+        static private uint SavedFlashControlType = 0;
         private BGBox bgBoxMainCameraChange;
         private ComboBox comboBoxVideoInputList;
         static private bool bCameraSwitchFlag = false;
@@ -653,7 +653,7 @@ namespace Win8Hottab
             bgBoxMainFlashLight.Selected = false;
             // Flash state starts off, and the flash type at open is kept for restoring on exit.
             currentFlashStatus = flashmode.flashOff;
-            CameraFlashStatus = GlobalVariable.FlashControlType;
+            SavedFlashControlType = GlobalVariable.FlashControlType;
 
             InitVideoInput();
 
@@ -1379,7 +1379,7 @@ namespace Win8Hottab
                         }
                     }
                 }
-                GlobalVariable.FlashControlType = CameraFlashStatus;
+                GlobalVariable.FlashControlType = SavedFlashControlType;
 
                 Close();
             }
@@ -2252,7 +2252,7 @@ namespace Win8Hottab
                 if (cam != null) cam.Dispose();
                 // Switching to the front camera forces 1600x1200 and sets FlashControlType to 0,
                 // which hides the flash controls. Switching back restores the flash type saved in
-                // CameraFlashStatus.
+                // SavedFlashControlType.
                 if (VIDEODEVICE == VIDEO_BACK_DEVICE)
                 {
                     VIDEODEVICE = VIDEO_FRONT_DEVICE;
@@ -2266,12 +2266,12 @@ namespace Win8Hottab
                 else if (VIDEODEVICE == VIDEO_FRONT_DEVICE)
                 {
                     VIDEODEVICE = VIDEO_BACK_DEVICE;
-                    GlobalVariable.FlashControlType = CameraFlashStatus;
+                    GlobalVariable.FlashControlType = SavedFlashControlType;
                 }
                 else
                 {
                     VIDEODEVICE = VIDEO_BACK_DEVICE;
-                    GlobalVariable.FlashControlType = CameraFlashStatus;
+                    GlobalVariable.FlashControlType = SavedFlashControlType;
                 }
                 // Reinitialise only while the form is still registered as the open camera window.
                 if (formCameraFullScreen != null)
