@@ -2056,17 +2056,17 @@ namespace Win8Hottab
         {
             GlobalVariable.DebugMessage("draleren", "CheckDecoder start", GlobalVariable.bDebug);
 
-            bool res = false;
+            bool bFound = false;
             List<string> listdecoders = HotTabCamera.GetListDecoder();
             for (int i = 0; i < listdecoders.Count; i++)
             {
                 if (listdecoders[i] == "LAV Video Decoder")
                 {
-                    res = true;
+                    bFound = true;
                     break;
                 }
             }
-            if (!res)
+            if (!bFound)
             {
                 if (MessageBox.Show("Decoder not installed.\n\nPlease download and install from the following link:\nhttps://code.google.com/p/lavfilters/downloads/detail?name=LAVFilters-0.51.3.exe&can=2&q=\n\nClick \"Yes\" connect to the download page.", "Warning Message", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
