@@ -1067,11 +1067,11 @@ namespace Win8Hottab
 
             if (currentStatus == playmode.stop)
             {
-                RecordFunction2();
+                AdvanceVideoState();
             }
             else if (currentStatus == playmode.record)
             {
-                RecordFunction2();
+                AdvanceVideoState();
             }
             else
             {
@@ -1542,7 +1542,7 @@ namespace Win8Hottab
                 bgBoxMainFlashLight.SelectedBackgroundPicture = Win8Hottab.Properties.Resources.EN_CameraLight_OFF_2;
                 bgSnapshotOff_CheckFlash();
                 pictureBoxPreviewICON.Visible = false;
-                RecordFunction2();
+                AdvanceVideoState();
             }
             else
             {
@@ -1574,7 +1574,7 @@ namespace Win8Hottab
 		/// record it stops recording and returns to stop. The exit box's Click handler is detached
 		/// while recording, so exit cannot close the form mid-recording.
 		/// </summary>
-		private void RecordFunction2()
+		private void AdvanceVideoState()
 		{
 			switch (currentStatus)
 			{
