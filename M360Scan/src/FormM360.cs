@@ -977,7 +977,7 @@ namespace M360Scan
                 {
                     // This only broadcasts the request. This window receives the same message, and
                     // bPowerEnable changes only when the PowerControl case in WndProc handles it.
-                    User32DLL.SendNotifyMessage(65535, msg_m360, (int)M360Api.PowerControl, (int)M360Api.OnOff.ON);
+                    User32DLL.SendNotifyMessage(65535, msg_m360, M360Api.PowerControl, (int)M360Api.OnOff.ON);
                 }
                 else
                 {
@@ -986,7 +986,7 @@ namespace M360Scan
                         // The port is closed before the power-off request goes out.
                         m_M360_SerialPort.Close();
                     }
-                    User32DLL.SendNotifyMessage(65535, msg_m360, (int)M360Api.PowerControl, (int)M360Api.OnOff.OFF);
+                    User32DLL.SendNotifyMessage(65535, msg_m360, M360Api.PowerControl, (int)M360Api.OnOff.OFF);
                 }
             }
 
@@ -1024,7 +1024,7 @@ namespace M360Scan
                 radioButtonDisconnect.Checked = true;
             }
 
-            User32DLL.SendNotifyMessage(65535, msg_m360, (int)M360Api.PowerControl, (int)M360Api.OnOff.OFF);
+            User32DLL.SendNotifyMessage(65535, msg_m360, M360Api.PowerControl, (int)M360Api.OnOff.OFF);
 
             Cursor.Current = Cursors.Default;
 
@@ -1047,7 +1047,7 @@ namespace M360Scan
         private void PowerOnTimer_Tick(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            User32DLL.SendNotifyMessage(65535, msg_m360, (int)M360Api.PowerControl, (int)M360Api.OnOff.ON);
+            User32DLL.SendNotifyMessage(65535, msg_m360, M360Api.PowerControl, (int)M360Api.OnOff.ON);
             Cursor.Current = Cursors.Default;
 
             PowerOnTimer.Stop();

@@ -704,7 +704,7 @@ namespace M360Scan
             sendcmdbuf[12] = System.Convert.ToByte(sParam[1]);
             sendcmdbuf[13] = 3;
             // The BCC covers the 14 bytes from 01 to 03, and the frame sent is 15 bytes.
-            byte bcccode = WE_BCC_Encode(sendcmdbuf, (int)14);
+            byte bcccode = WE_BCC_Encode(sendcmdbuf, 14);
             sendcmdbuf[14] = bcccode;
             m_SerialPort.Write(sendcmdbuf, 0, 15);
 
@@ -807,7 +807,7 @@ namespace M360Scan
             sendcmdbuf[8] = System.Convert.ToByte(sParam[0]);
             sendcmdbuf[9] = System.Convert.ToByte(sParam[1]);
             sendcmdbuf[10] = 0x03;
-            byte bcccode = WE_BCC_Encode(sendcmdbuf, (int)11);
+            byte bcccode = WE_BCC_Encode(sendcmdbuf, 11);
             sendcmdbuf[11] = bcccode;
             m_SerialPort.Write(sendcmdbuf, 0, 12);
 
@@ -984,7 +984,7 @@ namespace M360Scan
         /// </summary>
         public static int KeepOriginDPI()
         {
-            int dpi = (int)_DpiX;
+            int dpi = _DpiX;
             int dpiY = _DpiY;
             float f = (dpi == 96 ? 1 : (dpi == 120 ? 1.25f : 1.5f));
             int s = (int)(f * 100);
