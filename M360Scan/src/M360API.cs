@@ -65,8 +65,7 @@ namespace M360Scan
                 // closed first. Close does nothing when the port is already closed.
                 m_SerialPort.Close();
                 m_SerialPort.BaudRate = baudrate;
-                String com = String.Format("COM{0:d}", comport);
-                m_SerialPort.PortName = com;
+                m_SerialPort.PortName = String.Format("COM{0:d}", comport);
                 // Reads from this port give up after 100 ms.
                 m_SerialPort.ReadTimeout = 100;
                 m_SerialPort.Parity = Parity.None;
@@ -987,8 +986,7 @@ namespace M360Scan
             int dpi = _DpiX;
             int dpiY = _DpiY;
             float f = (dpi == 96 ? 1 : (dpi == 120 ? 1.25f : 1.5f));
-            int s = (int)(f * 100);
-            return s;
+            return (int)(f * 100);
         }
 
         #endregion
