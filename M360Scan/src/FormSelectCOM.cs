@@ -48,9 +48,9 @@ namespace M360Scan
 				i=0;
 				for (i=0; i<listOfCom.Length; i++)
 				{
-					this.COMlistBox.Items.Add(listOfCom[i].ToString());
+					this.COMlistBox.Items.Add(listOfCom[i]);
 
-					if (listOfCom[i].ToString() == sComPort)
+					if (listOfCom[i] == sComPort)
 					{
 						bFound=true;
 						// Offset by one because "NONE" sits at index 0.
