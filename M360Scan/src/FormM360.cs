@@ -1070,8 +1070,8 @@ namespace M360Scan
                         // bSettingLock stays set for as long as the modal dialog is open, and the
                         // GUI is then reloaded from the registry.
                         m_M360_SerialPort.bSettingLock = true;
-                        FormSelectCOM fb = new FormSelectCOM();
-                        fb.ShowDialog();
+                        FormSelectCOM formSelectCOM = new FormSelectCOM();
+                        formSelectCOM.ShowDialog();
                         InitializeM360ScanGUI();
                         m_M360_SerialPort.bSettingLock = false;
 
@@ -1103,8 +1103,8 @@ namespace M360Scan
 
             // ShowDialog blocks, so bSettingLock is cleared only after the dialog closes. The GUI
             // is then reloaded from the registry.
-            FormSettings fb = new FormSettings();
-            fb.ShowDialog();
+            FormSettings formSettings = new FormSettings();
+            formSettings.ShowDialog();
 
             if (m_M360_SerialPort != null)
             {
