@@ -512,16 +512,16 @@ namespace M360Scan
 
         protected override void WndProc(ref Message m)
         {
-            IntPtr r;
+            IntPtr wParam;
             // msg_m360 comes from RegisterWindowMessage, so every process that registers "WM_RFID"
             // gets the same id and can drive this form. wParam 0 shows the form, 1 hides it, 3
             // exits, PowerControl switches power according to lParam, and 96 appends clipboard
             // text.
             if (m.Msg == msg_m360)
             {
-                r = m.WParam;
+                wParam = m.WParam;
 
-                switch (r.ToInt32())
+                switch (wParam.ToInt32())
                 {
                     case 0:
                         {
@@ -588,9 +588,9 @@ namespace M360Scan
                 {
                     case WM_POWERBROADCAST:
                         {
-                            r = m.WParam;
+                            wParam = m.WParam;
 
-                            switch (r.ToInt32())
+                            switch (wParam.ToInt32())
                             {
                                 case 4: //PBT_APMSUSPEND
                                     {
@@ -617,9 +617,9 @@ namespace M360Scan
                         }
                     case WM_SYSCOMMAND:
                         {
-                            r = m.WParam;
+                            wParam = m.WParam;
 
-                            if (r.ToInt32() == SC_RESTORE)
+                            if (wParam.ToInt32() == SC_RESTORE)
                             {
                                 // 65535 is HWND_BROADCAST, so every top-level window receives
                                 // wParam 2. The restore command returns before base.WndProc, so
