@@ -856,36 +856,36 @@ namespace M360Scan
         /// <summary>
         /// "nn" anywhere in the prefix or suffix stands for a newline, so "IDnn" becomes "ID\n".
         /// </summary>
-        public void SetFormat(String p, String s)
+        public void SetFormat(String prefix, String suffix)
         {
-            if (p.IndexOf("nn") >= 0)
+            if (prefix.IndexOf("nn") >= 0)
             {
-                sPrefixText = p.Replace("nn", "\n");
+                sPrefixText = prefix.Replace("nn", "\n");
             }
             else
             {
-                sPrefixText = p;
+                sPrefixText = prefix;
             }
 
-            if (s.IndexOf("nn") >= 0)
+            if (suffix.IndexOf("nn") >= 0)
             {
-                sSuffixText = s.Replace("nn", "\n");
+                sSuffixText = suffix.Replace("nn", "\n");
             }
             else
             {
-                sSuffixText = s;
+                sSuffixText = suffix;
             }
         }
         /// <summary>
         /// This overload stores prefix and suffix as given, with no "nn" handling. Enter and tab
         /// are enabled only by the exact text "True".
         /// </summary>
-        public void SetFormat(String p, String s, string rs, string rw, String enter, String tab, String filter)
+        public void SetFormat(String prefix, String suffix, string regexSubst, string replaceWith, String enter, String tab, String filter)
         {
-            sPrefixText = p;
-            sSuffixText = s;
-            sRegexSubst = rs;
-            sReplaceWith = rw;
+            sPrefixText = prefix;
+            sSuffixText = suffix;
+            sRegexSubst = regexSubst;
+            sReplaceWith = replaceWith;
             sRegexFilter = filter;
             if (enter == "True")
             {
