@@ -29,16 +29,16 @@ namespace M360Scan
         private void FormRegexPresets_Load(object sender, EventArgs e)
         {
             // The current preset is shown again, with its count.
-            string[] tmp = FormSettings.sPresets.Split(',', '}');
+            string[] filterParts = FormSettings.sPresets.Split(',', '}');
             if (FormSettings.sPresets.IndexOf("^.") != -1)
             {
                 FirstRadio.Checked = true;
-                CountUpDown.Value = Convert.ToInt16(tmp[1]);
+                CountUpDown.Value = Convert.ToInt16(filterParts[1]);
             }
             else if (FormSettings.sPresets.IndexOf("$") != -1)
             {
                 LastRadio.Checked = true;
-                CountUpDown.Value = Convert.ToInt16(tmp[1]);
+                CountUpDown.Value = Convert.ToInt16(filterParts[1]);
             }
             else
             {

@@ -339,10 +339,10 @@ namespace M360Scan
                     // length, leaves s unchanged. A piece that is not a number makes
                     // Convert.ToInt16 throw.
                     char[] delim = { ',', '}' };
-                    String[] tmp = sRegexFilter.Split(delim);
-                    if ((Convert.ToInt16(tmp[1]) < s.Length) && (Convert.ToInt16(tmp[1]) != 0))
+                    String[] filterParts = sRegexFilter.Split(delim);
+                    if ((Convert.ToInt16(filterParts[1]) < s.Length) && (Convert.ToInt16(filterParts[1]) != 0))
                     {
-                        s = s.Substring(0, Convert.ToInt16(tmp[1]));
+                        s = s.Substring(0, Convert.ToInt16(filterParts[1]));
                     }
                 }
                 else if (sRegexFilter.IndexOf("$") != -1)
@@ -350,10 +350,10 @@ namespace M360Scan
                     // The same count is applied from the end. "{0,4}$" keeps the last 4
                     // characters, so "04A1B2C3" becomes "B2C3".
                     char[] delim = { ',', '}' };
-                    String[] tmp = sRegexFilter.Split(delim);
-                    if ((Convert.ToInt16(tmp[1]) < s.Length) && (Convert.ToInt16(tmp[1]) != 0))
+                    String[] filterParts = sRegexFilter.Split(delim);
+                    if ((Convert.ToInt16(filterParts[1]) < s.Length) && (Convert.ToInt16(filterParts[1]) != 0))
                     {
-                        s = s.Substring(s.Length - Convert.ToInt16(tmp[1]), Convert.ToInt16(tmp[1]));
+                        s = s.Substring(s.Length - Convert.ToInt16(filterParts[1]), Convert.ToInt16(filterParts[1]));
                     }
                 }
 
