@@ -985,8 +985,8 @@ namespace M360Scan
         {
             int dpi = _DpiX;
             int dpiY = _DpiY;
-            float f = (dpi == 96 ? 1 : (dpi == 120 ? 1.25f : 1.5f));
-            return (int)(f * 100);
+            float scale = (dpi == 96 ? 1 : (dpi == 120 ? 1.25f : 1.5f));
+            return (int)(scale * 100);
         }
 
         #endregion
