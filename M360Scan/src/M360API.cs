@@ -375,7 +375,7 @@ namespace M360Scan
                     s = s + "\x0d";
                 }
                 //For data out put to rs232
-                if (iDataOutputType == 2 && bMessageOutputLock == false)
+                if (iDataOutputType == (int)DATA_OUTPUT.COM && bMessageOutputLock == false)
                 {
                     // Characters outside ASCII are sent as '?' by Encoding.ASCII.
                     Byte[] send_buf_convert = Encoding.ASCII.GetBytes(s);
@@ -401,7 +401,7 @@ namespace M360Scan
                     }
                 }
                 //For data out put to keyboard
-                else if (iDataOutputType == 0 && bMessageOutputLock == false)
+                else if (iDataOutputType == (int)DATA_OUTPUT.KEYBOARD && bMessageOutputLock == false)
                 {
                     //Escape Character
                     s = s.Replace("+", "!@711");//C1 : +
@@ -650,7 +650,7 @@ namespace M360Scan
         /// </summary>
         public DllErrorCode read_block_iso15693(int type, int block)
         {
-            iOutputType = 2;
+            iOutputType = (int)OUTPUT_TYPE.ISO15693;
             sCommand = "K9";
             sCommandC1C2 = "";
 
@@ -712,7 +712,7 @@ namespace M360Scan
 
         public DllErrorCode write_block_iso15693(int type, int block, String writedata)
         {
-            iOutputType = 12;
+            iOutputType = (int)OUTPUT_TYPE.ISO15693_WRITE;
 
             sCommand = "K9";
             sCommandC1C2 = "";
@@ -781,7 +781,7 @@ namespace M360Scan
         /// </summary>
         public DllErrorCode ReadDataPageBlock(int block)
         {
-            iOutputType = 1;
+            iOutputType = (int)OUTPUT_TYPE.TYPEA_ISO14443_3A_PAGE;
             sCommand = "K0";
 
             if (!IsOpened)
@@ -815,7 +815,7 @@ namespace M360Scan
 
         public DllErrorCode WriteDataPageBlock(int block, String writedata)
         {
-            iOutputType = 11;
+            iOutputType = (int)OUTPUT_TYPE.TYPEA_ISO14443_3A_PAGE_WRITE;
             sCommand = "K1";
 
 
