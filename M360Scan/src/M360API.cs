@@ -50,7 +50,7 @@ namespace M360Scan
 
 
 
-        private  uint nBytesInInputBuffer;
+        private  uint nBytesInSendBuffer;
 
         public DllErrorCode Initialize(int comport, int baudrate)
         {
@@ -485,18 +485,18 @@ namespace M360Scan
                 return DllErrorCode.INVALID_OPEN;
             }
 
-            nBytesInInputBuffer = 0;
-            sendcmdbuf[nBytesInInputBuffer++] = 1;
-            sendcmdbuf[nBytesInInputBuffer++] = (byte)'S';
-            sendcmdbuf[nBytesInInputBuffer++] = 0x30;
-            sendcmdbuf[nBytesInInputBuffer++] = 0x31;
-            sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte(sCommand[0]);
-            sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte(sCommand[1]);
-            sendcmdbuf[nBytesInInputBuffer++] = 2;
-            sendcmdbuf[nBytesInInputBuffer++] = 3;
-            byte bcccode = WE_BCC_Encode(sendcmdbuf, (int)nBytesInInputBuffer);
-            sendcmdbuf[nBytesInInputBuffer++] = bcccode;
-            m_SerialPort.Write(sendcmdbuf, 0, (int)nBytesInInputBuffer);
+            nBytesInSendBuffer = 0;
+            sendcmdbuf[nBytesInSendBuffer++] = 1;
+            sendcmdbuf[nBytesInSendBuffer++] = (byte)'S';
+            sendcmdbuf[nBytesInSendBuffer++] = 0x30;
+            sendcmdbuf[nBytesInSendBuffer++] = 0x31;
+            sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte(sCommand[0]);
+            sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte(sCommand[1]);
+            sendcmdbuf[nBytesInSendBuffer++] = 2;
+            sendcmdbuf[nBytesInSendBuffer++] = 3;
+            byte bcccode = WE_BCC_Encode(sendcmdbuf, (int)nBytesInSendBuffer);
+            sendcmdbuf[nBytesInSendBuffer++] = bcccode;
+            m_SerialPort.Write(sendcmdbuf, 0, (int)nBytesInSendBuffer);
 
             return DllErrorCode.NO_ERROR;
         }
@@ -557,15 +557,15 @@ namespace M360Scan
 
             RunningCommand = (byte)misc.GetFirmwareVersionCommand;
 
-            nBytesInInputBuffer = 0;
-            sendcmdbuf[nBytesInInputBuffer++] = 0xAA;//MSB
-            sendcmdbuf[nBytesInInputBuffer++] = 0;
-            sendcmdbuf[nBytesInInputBuffer++] = 1;
-            sendcmdbuf[nBytesInInputBuffer++] = RunningCommand;//LSB
-            byte bcccode = WE_BCC_Encode_M360_LEGIC(sendcmdbuf, (int)nBytesInInputBuffer);
-            sendcmdbuf[nBytesInInputBuffer++] = bcccode;
-            sendcmdbuf[nBytesInInputBuffer++] = 0xBB;
-            m_SerialPort.Write(sendcmdbuf, 0, (int)nBytesInInputBuffer);
+            nBytesInSendBuffer = 0;
+            sendcmdbuf[nBytesInSendBuffer++] = 0xAA;//MSB
+            sendcmdbuf[nBytesInSendBuffer++] = 0;
+            sendcmdbuf[nBytesInSendBuffer++] = 1;
+            sendcmdbuf[nBytesInSendBuffer++] = RunningCommand;//LSB
+            byte bcccode = WE_BCC_Encode_M360_LEGIC(sendcmdbuf, (int)nBytesInSendBuffer);
+            sendcmdbuf[nBytesInSendBuffer++] = bcccode;
+            sendcmdbuf[nBytesInSendBuffer++] = 0xBB;
+            m_SerialPort.Write(sendcmdbuf, 0, (int)nBytesInSendBuffer);
 
             return DllErrorCode.NO_ERROR;
         }
@@ -584,16 +584,16 @@ namespace M360Scan
             }
 
             RunningCommand = (byte)misc.SetBaudrateCommand;
-            nBytesInInputBuffer = 0;
-            sendcmdbuf[nBytesInInputBuffer++] = 0xAA;//MSB
-            sendcmdbuf[nBytesInInputBuffer++] = 0;
-            sendcmdbuf[nBytesInInputBuffer++] = 2;
-            sendcmdbuf[nBytesInInputBuffer++] = RunningCommand;//LSB
-            sendcmdbuf[nBytesInInputBuffer++] = baudrate;
-            byte bcccode = WE_BCC_Encode_M360_LEGIC(sendcmdbuf, (int)nBytesInInputBuffer);
-            sendcmdbuf[nBytesInInputBuffer++] = bcccode;
-            sendcmdbuf[nBytesInInputBuffer++] = 0xBB;
-            m_SerialPort.Write(sendcmdbuf, 0, (int)nBytesInInputBuffer);
+            nBytesInSendBuffer = 0;
+            sendcmdbuf[nBytesInSendBuffer++] = 0xAA;//MSB
+            sendcmdbuf[nBytesInSendBuffer++] = 0;
+            sendcmdbuf[nBytesInSendBuffer++] = 2;
+            sendcmdbuf[nBytesInSendBuffer++] = RunningCommand;//LSB
+            sendcmdbuf[nBytesInSendBuffer++] = baudrate;
+            byte bcccode = WE_BCC_Encode_M360_LEGIC(sendcmdbuf, (int)nBytesInSendBuffer);
+            sendcmdbuf[nBytesInSendBuffer++] = bcccode;
+            sendcmdbuf[nBytesInSendBuffer++] = 0xBB;
+            m_SerialPort.Write(sendcmdbuf, 0, (int)nBytesInSendBuffer);
             return DllErrorCode.NO_ERROR;
         }
 
@@ -604,15 +604,15 @@ namespace M360Scan
                 return DllErrorCode.INVALID_OPEN;
             }
             RunningCommand = (byte)misc.AutoSearchCommand;
-            nBytesInInputBuffer = 0;
-            sendcmdbuf[nBytesInInputBuffer++] = 0xAA;//MSB
-            sendcmdbuf[nBytesInInputBuffer++] = 0;
-            sendcmdbuf[nBytesInInputBuffer++] = 1;
-            sendcmdbuf[nBytesInInputBuffer++] = RunningCommand;//LSB
-            byte bcccode = WE_BCC_Encode_M360_LEGIC(sendcmdbuf, (int)nBytesInInputBuffer);
-            sendcmdbuf[nBytesInInputBuffer++] = bcccode;
-            sendcmdbuf[nBytesInInputBuffer++] = 0xBB;
-            m_SerialPort.Write(sendcmdbuf, 0, (int)nBytesInInputBuffer);
+            nBytesInSendBuffer = 0;
+            sendcmdbuf[nBytesInSendBuffer++] = 0xAA;//MSB
+            sendcmdbuf[nBytesInSendBuffer++] = 0;
+            sendcmdbuf[nBytesInSendBuffer++] = 1;
+            sendcmdbuf[nBytesInSendBuffer++] = RunningCommand;//LSB
+            byte bcccode = WE_BCC_Encode_M360_LEGIC(sendcmdbuf, (int)nBytesInSendBuffer);
+            sendcmdbuf[nBytesInSendBuffer++] = bcccode;
+            sendcmdbuf[nBytesInSendBuffer++] = 0xBB;
+            m_SerialPort.Write(sendcmdbuf, 0, (int)nBytesInSendBuffer);
 
             return DllErrorCode.NO_ERROR;
         }
@@ -628,17 +628,17 @@ namespace M360Scan
             }
             RunningCommand = (byte)misc.OnekeyreadCommand;
 
-            nBytesInInputBuffer = 0;
-            sendcmdbuf[nBytesInInputBuffer++] = 0xAA;//MSB
-            sendcmdbuf[nBytesInInputBuffer++] = 0;
-            sendcmdbuf[nBytesInInputBuffer++] = 3;
-            sendcmdbuf[nBytesInInputBuffer++] = RunningCommand;//LSB
-            sendcmdbuf[nBytesInInputBuffer++] = 0x26;
-            sendcmdbuf[nBytesInInputBuffer++] = 0x00;
-            byte bcccode = WE_BCC_Encode_M360_LEGIC(sendcmdbuf, (int)nBytesInInputBuffer);
-            sendcmdbuf[nBytesInInputBuffer++] = bcccode;
-            sendcmdbuf[nBytesInInputBuffer++] = 0xBB;
-            m_SerialPort.Write(sendcmdbuf, 0, (int)nBytesInInputBuffer);
+            nBytesInSendBuffer = 0;
+            sendcmdbuf[nBytesInSendBuffer++] = 0xAA;//MSB
+            sendcmdbuf[nBytesInSendBuffer++] = 0;
+            sendcmdbuf[nBytesInSendBuffer++] = 3;
+            sendcmdbuf[nBytesInSendBuffer++] = RunningCommand;//LSB
+            sendcmdbuf[nBytesInSendBuffer++] = 0x26;
+            sendcmdbuf[nBytesInSendBuffer++] = 0x00;
+            byte bcccode = WE_BCC_Encode_M360_LEGIC(sendcmdbuf, (int)nBytesInSendBuffer);
+            sendcmdbuf[nBytesInSendBuffer++] = bcccode;
+            sendcmdbuf[nBytesInSendBuffer++] = 0xBB;
+            m_SerialPort.Write(sendcmdbuf, 0, (int)nBytesInSendBuffer);
 
             return DllErrorCode.NO_ERROR;
         }
@@ -745,32 +745,32 @@ namespace M360Scan
                 case 2: sCommandC1C2 = "2060";
                     break;
             }
-            nBytesInInputBuffer = 0;
-            sendcmdbuf[nBytesInInputBuffer++] = 1;
-            sendcmdbuf[nBytesInInputBuffer++] = (byte)'S';
-            sendcmdbuf[nBytesInInputBuffer++] = 0x30;
-            sendcmdbuf[nBytesInInputBuffer++] = 0x31;
-            sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte(sCommand[0]);
-            sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte(sCommand[1]);
-            sendcmdbuf[nBytesInInputBuffer++] = 2;
-            sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte(sCommandC1C2[0]);
-            sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte(sCommandC1C2[1]);
-            sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte(sCommandC1C2[2]);
-            sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte(sCommandC1C2[3]);
+            nBytesInSendBuffer = 0;
+            sendcmdbuf[nBytesInSendBuffer++] = 1;
+            sendcmdbuf[nBytesInSendBuffer++] = (byte)'S';
+            sendcmdbuf[nBytesInSendBuffer++] = 0x30;
+            sendcmdbuf[nBytesInSendBuffer++] = 0x31;
+            sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte(sCommand[0]);
+            sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte(sCommand[1]);
+            sendcmdbuf[nBytesInSendBuffer++] = 2;
+            sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte(sCommandC1C2[0]);
+            sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte(sCommandC1C2[1]);
+            sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte(sCommandC1C2[2]);
+            sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte(sCommandC1C2[3]);
             byte[] bytes = new byte[1] { (byte)block };
             String sParam = BitConverter.ToString(bytes);
-            sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte(sParam[0]);
-            sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte(sParam[1]);
+            sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte(sParam[0]);
+            sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte(sParam[1]);
             // Each character of writedata becomes one byte. The whole frame must fit in the
             // 100-byte send buffer, which leaves 85 bytes for data here.
             for (int i = 0; i < writedata.Length; i++)
             {
-                sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte(writedata[i]);
+                sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte(writedata[i]);
             }
-            sendcmdbuf[nBytesInInputBuffer++] = 3;
-            byte bcccode = WE_BCC_Encode(sendcmdbuf, (int)nBytesInInputBuffer);
-            sendcmdbuf[nBytesInInputBuffer++] = bcccode;
-            m_SerialPort.Write(sendcmdbuf, 0, (int)nBytesInInputBuffer);
+            sendcmdbuf[nBytesInSendBuffer++] = 3;
+            byte bcccode = WE_BCC_Encode(sendcmdbuf, (int)nBytesInSendBuffer);
+            sendcmdbuf[nBytesInSendBuffer++] = bcccode;
+            m_SerialPort.Write(sendcmdbuf, 0, (int)nBytesInSendBuffer);
 
             return DllErrorCode.NO_ERROR;
         }
@@ -829,28 +829,28 @@ namespace M360Scan
             }
 
 
-            nBytesInInputBuffer = 0;
-            sendcmdbuf[nBytesInInputBuffer++] = 1;
-            sendcmdbuf[nBytesInInputBuffer++] = 0x53;
-            sendcmdbuf[nBytesInInputBuffer++] = 0x30;
-            sendcmdbuf[nBytesInInputBuffer++] = 0x31;
-            sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte(sCommand[0]);
-            sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte(sCommand[1]);
-            sendcmdbuf[nBytesInInputBuffer++] = 0x2;
-            sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte('M');
+            nBytesInSendBuffer = 0;
+            sendcmdbuf[nBytesInSendBuffer++] = 1;
+            sendcmdbuf[nBytesInSendBuffer++] = 0x53;
+            sendcmdbuf[nBytesInSendBuffer++] = 0x30;
+            sendcmdbuf[nBytesInSendBuffer++] = 0x31;
+            sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte(sCommand[0]);
+            sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte(sCommand[1]);
+            sendcmdbuf[nBytesInSendBuffer++] = 0x2;
+            sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte('M');
             byte[] bytes = new byte[1] { (byte)block };
             String sParam = BitConverter.ToString(bytes);
-            sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte(sParam[0]);
-            sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte(sParam[1]);
+            sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte(sParam[0]);
+            sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte(sParam[1]);
             // The frame must fit in the 100-byte send buffer, which leaves 86 bytes for data here.
             for (int i = 0; i < writedata.Length; i++)
             {
-                sendcmdbuf[nBytesInInputBuffer++] = System.Convert.ToByte(writedata[i]);
+                sendcmdbuf[nBytesInSendBuffer++] = System.Convert.ToByte(writedata[i]);
             }
-            sendcmdbuf[nBytesInInputBuffer++] = 0x03;
-            byte bcccode = WE_BCC_Encode(sendcmdbuf, (int)nBytesInInputBuffer);
-            sendcmdbuf[nBytesInInputBuffer++] = bcccode;
-            m_SerialPort.Write(sendcmdbuf, 0, (int)nBytesInInputBuffer);
+            sendcmdbuf[nBytesInSendBuffer++] = 0x03;
+            byte bcccode = WE_BCC_Encode(sendcmdbuf, (int)nBytesInSendBuffer);
+            sendcmdbuf[nBytesInSendBuffer++] = bcccode;
+            m_SerialPort.Write(sendcmdbuf, 0, (int)nBytesInSendBuffer);
             return DllErrorCode.NO_ERROR;
         }
         /// <summary>
