@@ -427,10 +427,10 @@ namespace Win8Hottab
         {
             try
             {
-                ProcessStartInfo fileName = new ProcessStartInfo();
+                ProcessStartInfo startInfo = new ProcessStartInfo();
                 // A bare name is started from this program's folder.
-                fileName.FileName = Path.IsPathRooted(appName) ? appName : Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), appName);
-                Process.Start(fileName);
+                startInfo.FileName = Path.IsPathRooted(appName) ? appName : Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), appName);
+                Process.Start(startInfo);
                 return true;
             }
             catch
