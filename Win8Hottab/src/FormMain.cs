@@ -977,7 +977,7 @@ namespace Win8Hottab
 
         protected override void WndProc(ref Message m)
         {
-            uint bootupTime = 0; int iRes =0; 
+            uint OSDirectionState = 0; int iRes =0; 
 			string sTypeSel = "", strtmp = "";
 			bool bPowerChanged = false;
 			bool bNetworkBarCode = false;
@@ -1694,11 +1694,11 @@ namespace Win8Hottab
 						break;
 
                     case 126://WM_DISPLAYCHANGE:
-                        // bootupTime is reused here to hold the current OS display orientation,
+                        // OSDirectionState holds the current OS display orientation,
                         // which is stored as RotationState.
-                        if (HotTabDLL.OK1_Current_OSDirection(out bootupTime))
+                        if (HotTabDLL.OK1_Current_OSDirection(out OSDirectionState))
                         {
-                            registryHandler.RegistryWrite("RotationState", bootupTime.ToString());
+                            registryHandler.RegistryWrite("RotationState", OSDirectionState.ToString());
                         }
 
                         // On Windows 7 and 8, a display change hides the bar and all its panels.
