@@ -1007,15 +1007,15 @@ namespace Win8Hottab
 									break;
 
 								case 0x80://TOUCH_MODE0_EVENT
-									iTouchMode = (int)0;
+									iTouchMode = 0;
 									registryHandler.RegistryWrite("TouchMode", iTouchMode.ToString());
 									break;
 								case 0x81://TOUCH_MODE1_EVENT
-									iTouchMode = (int)1;
+									iTouchMode = 1;
 									registryHandler.RegistryWrite("TouchMode", iTouchMode.ToString());
 									break;
 								case 0x82://TOUCH_MODE2_EVENT
-									iTouchMode = (int)2;
+									iTouchMode = 2;
 									registryHandler.RegistryWrite("TouchMode", iTouchMode.ToString());
 									break;
 
@@ -1242,7 +1242,7 @@ namespace Win8Hottab
 								// LParam points to a POWERBROADCAST_SETTING structure. Only its
 								// Data byte is converted into the EC brightness scale.
 								ps = (HotTabDLL.POWERBROADCAST_SETTING)Marshal.PtrToStructure(m.LParam, typeof(HotTabDLL.POWERBROADCAST_SETTING));
-								iRes = HotTabDLL.BrightnessPMLevelConvertECLevel((byte)ps.Data);
+								iRes = HotTabDLL.BrightnessPMLevelConvertECLevel(ps.Data);
 								// The converted level is saved, shown and applied only when it is 0
 								// or above. It goes under the key for the power source the device
 								// is on right now.
