@@ -642,7 +642,7 @@ namespace Win8Hottab
 
             if (!registryHandler.RegistryRead("UHF_PortName", ref sRes))
             {
-				registryHandler.RegistryWrite("UHF_PortName", GlobalVariable.ExtModuleCOMLocation.ToString());
+				registryHandler.RegistryWrite("UHF_PortName", GlobalVariable.ExtModuleCOMLocation);
             }   
 
             // UHF RFID Module Type
@@ -654,7 +654,7 @@ namespace Win8Hottab
             // UHF RFID M800 Power
             if (!registryHandler.RegistryRead("UHF_RfPower", ref sRes))
             {
-				registryHandler.RegistryWrite("UHF_RfPower", GlobalVariable.UhfRfidPowerM800.ToString());       
+				registryHandler.RegistryWrite("UHF_RfPower", GlobalVariable.UhfRfidPowerM800);       
             }
 
             // Connect BarCode Module
@@ -754,7 +754,7 @@ namespace Win8Hottab
         {
 			char[] charSeparators = new char[] { '.' }; 
 			string[] ApplicationVersionValue = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString().Split(charSeparators);
-			return ApplicationVersionValue[0].ToString() + "." + ApplicationVersionValue[1].ToString() + "." + ApplicationVersionValue[2].ToString();
+			return ApplicationVersionValue[0] + "." + ApplicationVersionValue[1] + "." + ApplicationVersionValue[2];
         }
 
         private void InitializeWMIHandler()
