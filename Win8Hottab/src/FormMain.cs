@@ -1040,10 +1040,10 @@ namespace Win8Hottab
                     // Windows key
                     case (0x8000 + 47)://WM_WIN:
 						// 0x5B is the left Windows key. The first call presses it and the second,
-						// with flag 0x0002 (key up), releases it, so one tap of the Windows key is
+						// with flag KEYEVENTF_KEYUP, releases it, so one tap of the Windows key is
 						// simulated.
 						HotTabDLL.keybd_event(0x5B, 0, 0, 0);
-                        HotTabDLL.keybd_event(0x5B, 0, 0x0002, 0);
+                        HotTabDLL.keybd_event(0x5B, 0, HotTabDLL.KEYEVENTF_KEYUP, 0);
                         break;
                     // minimize all windows
                     case (0x8000 + 17)://WM_CLOSE_ALL:
@@ -1689,7 +1689,7 @@ namespace Win8Hottab
             		    formSetting.BatteryINFOupdating();
             		    break;
 
-                    case (0x8000 + 62):
+                    case HotTabMessage_Loader.WM_MSGID_Process:
                         MessageBox.Show("BatterySwitch Error!", "ERROR");
 						break;
 
@@ -1839,7 +1839,7 @@ namespace Win8Hottab
 					// 0xAD is the volume-mute key. It is pressed and released just like the
 					// Windows key above.
 					HotTabDLL.keybd_event(0xad, 0, 0, 0);
-                    HotTabDLL.keybd_event(0xad, 0, 0x0002, 0);
+                    HotTabDLL.keybd_event(0xad, 0, HotTabDLL.KEYEVENTF_KEYUP, 0);
                     break;
                 case "TouchMode":
                     //add touch mode change
