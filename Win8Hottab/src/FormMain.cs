@@ -1807,7 +1807,7 @@ namespace Win8Hottab
 
 		bool Process_Execute(string APName)
         {
-            ProcessStartInfo p = new ProcessStartInfo();
+            ProcessStartInfo startInfo = new ProcessStartInfo();
             string APFileName = null;
             switch (APName)
             {
@@ -1964,10 +1964,10 @@ namespace Win8Hottab
 
             try
             {
-                p.FileName = APFileName;
-                Process foo = new Process();
-                foo.StartInfo = p;
-                foo.Start();
+                startInfo.FileName = APFileName;
+                Process process = new Process();
+                process.StartInfo = startInfo;
+                process.Start();
                 return true;
             }
             catch
