@@ -990,15 +990,13 @@ namespace Win8Hottab
 				//Touch Mode
 				if (msg_wm_touchmode == m.Msg)
 				{
-					IntPtr _typemsg = m.WParam;
-					int iRes2 = _typemsg.ToInt32();
-					switch (iRes2)
+					int iType = m.WParam.ToInt32();
+					switch (iType)
 					{
 						case 0x0:
 							//write last mode
 
-							IntPtr StatusMsg = m.LParam;
-							int iStatus = StatusMsg.ToInt32();
+							int iStatus = m.LParam.ToInt32();
 							switch (iStatus)
 							{
 								case 0x70://TOUCH_LOCK_EVENT
