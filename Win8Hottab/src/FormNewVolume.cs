@@ -18,8 +18,8 @@ namespace Win8Hottab
             get
             {
                 CreateParams query = base.CreateParams;
-                query.ExStyle |= (int)0x2000000;
-                query.ExStyle |= (int)0x80;
+                query.ExStyle |= 0x2000000;
+                query.ExStyle |= 0x80;
                 return query;
             }
         }
