@@ -17,10 +17,10 @@ namespace Win8Hottab
         {
             get
             {
-                CreateParams query = base.CreateParams;
-                query.ExStyle |= 0x2000000;
-                query.ExStyle |= 0x80;
-                return query;
+                CreateParams cp = base.CreateParams;
+                cp.ExStyle |= 0x2000000;
+                cp.ExStyle |= 0x80;
+                return cp;
             }
         }
 
