@@ -150,8 +150,7 @@ namespace Win8Hottab
             chars = new char[1] { '.' };
             text = ver.ToString().Split(chars);
             // A version built from two parts has no text[2]; its build is taken as 0.
-            string strVersion = "" + text[0] + "." + text[1] + "." + (text.Length > 2 ? text[2] : "0");
-            return strVersion;
+            return "" + text[0] + "." + text[1] + "." + (text.Length > 2 ? text[2] : "0");
         }
         #endregion Проверка обновлений
 
@@ -161,7 +160,7 @@ namespace Win8Hottab
             var temp = new StringBuilder(255);
             // An empty string is returned when the section or key is missing or the file is
             // absent; values longer than 254 characters are cut off.
-            var j = GetPrivateProfileString(Section, Key, "", temp, 255, path);
+            GetPrivateProfileString(Section, Key, "", temp, 255, path);
             return temp.ToString();
         }
         #endregion INI
