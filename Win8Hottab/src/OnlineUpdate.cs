@@ -25,7 +25,7 @@ namespace Win8Hottab
         public static extern int RegisterWindowMessage(string lpString);
         [DllImport("user32", EntryPoint = "SendNotifyMessage")]
         [System.Security.SuppressUnmanagedCodeSecurity]
-        public static extern int SendMessage(int hWnd, int wMsg, int wParam, int lParam);
+        public static extern int SendNotifyMessage(int hWnd, int wMsg, int wParam, int lParam);
         [DllImport("kernel32")] //INI
         private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
 
@@ -58,20 +58,20 @@ namespace Win8Hottab
                     // SendNotifyMessage does not wait for them to process it. The four messages
                     // share one registered id and are told apart by wParam: 0 major, 1 minor, 2
                     // build, 4 flag.
-                    SendMessage(0xFFFF, msg_update, 0, Convert.ToInt32(version_array[0]));//major
-                    SendMessage(0xFFFF, msg_update, 1, Convert.ToInt32(version_array[1]));//minor
-                    SendMessage(0xFFFF, msg_update, 2, Convert.ToInt32(version_array[2]));//build
+                    SendNotifyMessage(0xFFFF, msg_update, 0, Convert.ToInt32(version_array[0]));//major
+                    SendNotifyMessage(0xFFFF, msg_update, 1, Convert.ToInt32(version_array[1]));//minor
+                    SendNotifyMessage(0xFFFF, msg_update, 2, Convert.ToInt32(version_array[2]));//build
                     // The flag is sent last, after the three version parts have already gone out.
-                    SendMessage(0xFFFF, msg_update, 4, 1);
+                    SendNotifyMessage(0xFFFF, msg_update, 4, 1);
                 }
                 else
                 {
-                    SendMessage(0xFFFF, msg_update, 4, 0);
+                    SendNotifyMessage(0xFFFF, msg_update, 4, 0);
                 }
             }
             else
             {
-                SendMessage(0xFFFF, msg_update, 4, 0);
+                SendNotifyMessage(0xFFFF, msg_update, 4, 0);
             }
         }
 
