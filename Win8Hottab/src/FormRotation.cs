@@ -14,7 +14,7 @@ namespace Win8Hottab
     {
         /*****  public, private, internal, static, const members  *****/
         private uint iTemp;
-        private List<int> icons = new List<int> { 0, 90, 180, 270 };
+        private List<int> angles = new List<int> { 0, 90, 180, 270 };
         private Label label1;
         private PictureBox backPic;
         private String sTemp = "";
@@ -233,28 +233,28 @@ namespace Win8Hottab
                 switch (iTemp)
                 {
                     case 0:
-                        label2.Text = icons[0].ToString();
-                        label3.Text = icons[1].ToString();
-                        label4.Text = icons[2].ToString();
-                        label5.Text = icons[3].ToString();
+                        label2.Text = angles[0].ToString();
+                        label3.Text = angles[1].ToString();
+                        label4.Text = angles[2].ToString();
+                        label5.Text = angles[3].ToString();
                         break;
                     case 1:
-                        label2.Text = icons[1].ToString();
-                        label3.Text = icons[2].ToString();
-                        label4.Text = icons[3].ToString();
-                        label5.Text = icons[0].ToString();
+                        label2.Text = angles[1].ToString();
+                        label3.Text = angles[2].ToString();
+                        label4.Text = angles[3].ToString();
+                        label5.Text = angles[0].ToString();
                         break;
                     case 2:
-                        label2.Text = icons[2].ToString();
-                        label3.Text = icons[3].ToString();
-                        label4.Text = icons[0].ToString();
-                        label5.Text = icons[1].ToString();
+                        label2.Text = angles[2].ToString();
+                        label3.Text = angles[3].ToString();
+                        label4.Text = angles[0].ToString();
+                        label5.Text = angles[1].ToString();
                         break;
                     case 3:
-                        label2.Text = icons[3].ToString();
-                        label3.Text = icons[0].ToString();
-                        label4.Text = icons[1].ToString();
-                        label5.Text = icons[2].ToString();
+                        label2.Text = angles[3].ToString();
+                        label3.Text = angles[0].ToString();
+                        label4.Text = angles[1].ToString();
+                        label5.Text = angles[2].ToString();
                         break;
                 }
 
