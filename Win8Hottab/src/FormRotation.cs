@@ -44,7 +44,7 @@ namespace Win8Hottab
         /// Last orientation index picked from the sensor: 0, 1, 2 or 3 for 0, 90, 180 or 270
         /// degrees. It stays -1 until a reading crosses a threshold.
         /// </summary>
-        int xh = -1;
+        int sensorRotationState = -1;
         /// <summary>
         /// Starts at 4, which the sensor code never produces, so the first reading always counts as
         /// a change and is acted on.
@@ -156,29 +156,29 @@ namespace Win8Hottab
                     if (GlobalVar.GlobalVariable.autoRotationFlag)
                     {
                         // Y is tested before X, so Y wins when both axes pass 0.55. When neither
-                        // passes, xh keeps its old value and nothing turns. For example, fGy =
+                        // passes, sensorRotationState keeps its old value and nothing turns. For example, fGy =
                         // -0.7 gives 0 degrees and fGx = 0.6 gives 90.
                         if (fGy < -0.55)
                         {
-                            xh = 0;
+                            sensorRotationState = 0;
                         }
                         else if (fGy > 0.55)
                         {
-                            xh = 2;
+                            sensorRotationState = 2;
                         }
                         else if (fGx < -0.55)
                         {
-                            xh = 3;
+                            sensorRotationState = 3;
                         }
                         else if (fGx > 0.55)
                         {
-                            xh = 1;
+                            sensorRotationState = 1;
                         }
 
                         // Rotation runs only when the orientation changes, not on every tick. If
-                        // xh is still -1, the message is still posted but the switch below matches
+                        // sensorRotationState is still -1, the message is still posted but the switch below matches
                         // no case.
-                        if (tempRotationState != xh)
+                        if (tempRotationState != sensorRotationState)
                         {
                             // Any failure to notify the main window is swallowed, so the rotation
                             // below still runs.
@@ -193,8 +193,8 @@ namespace Win8Hottab
 
                             // The new state is stored before rotating, so a rotation call that
                             // fails is not retried on later ticks.
-                            tempRotationState = xh;
-                            switch (xh)
+                            tempRotationState = sensorRotationState;
+                            switch (sensorRotationState)
                             {
                                 case 0:
                                     HotTabDLL.HotKey_ScreenRotation(0);
