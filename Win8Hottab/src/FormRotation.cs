@@ -119,7 +119,7 @@ namespace Win8Hottab
         }
         private void timer1_Tick(object sender, EventArgs e)
         {
-            Boolean flag = false;
+            Boolean bAccelerometerRead = false;
             double fGx = 0, fGy = 0, fGz = 0;;
             if (GlobalVar.GlobalVariable.rotationFlag)
             {
@@ -135,13 +135,13 @@ namespace Win8Hottab
             /************************************/
             if (FormMain.IsSensorHubExist && GlobalVar.GlobalVariable.autoRotationFlag && HotTabWMIInformation.IsWindows7)
             {
-                // No sensor read during S3. flag stays false and the tick does nothing more.
+                // No sensor read during S3. bAccelerometerRead stays false and the tick does nothing more.
                 if (!FormMain.bS3Status)
                 {
-                    flag = HotTabDLL.GetAccelerometer(out fGx, out fGy, out fGz);
+                    bAccelerometerRead = HotTabDLL.GetAccelerometer(out fGx, out fGy, out fGz);
                 }
 
-                if (flag)
+                if (bAccelerometerRead)
                 {
                     /**** fGx, fGy and fGz calculation:  ****/
                     /**** tablet landscape mode--the normal orientation where the L(ogo) is on the right, speaker on the left ****/
