@@ -13,7 +13,7 @@ namespace Win8Hottab
     public class FormRotation : Form
     {
         /*****  public, private, internal, static, const members  *****/
-        private uint iTemp;
+        private uint iOSDirection;
         private List<int> angles = new List<int> { 0, 90, 180, 270 };
         private Label label1;
         private PictureBox backPic;
@@ -225,12 +225,12 @@ namespace Win8Hottab
 
         private void directLabelShow()
         {
-            if (HotTabDLL.OK1_Current_OSDirection(out iTemp))
+            if (HotTabDLL.OK1_Current_OSDirection(out iOSDirection))
             {
                 // Each label gets the absolute angle its button will turn to, counted from the
-                // current direction. With iTemp = 1 the labels read 90, 180, 270, 0. A value
+                // current direction. With iOSDirection = 1 the labels read 90, 180, 270, 0. A value
                 // outside 0 to 3 leaves the labels unchanged.
-                switch (iTemp)
+                switch (iOSDirection)
                 {
                     case 0:
                         label2.Text = angles[0].ToString();
@@ -270,7 +270,7 @@ namespace Win8Hottab
             if (FormCameraFullScreenParallel.formCameraFullScreen != null)
                 MessageBox.Show(" Do not allow rotation when uses camera!!!");
             else
-                HotTabDLL.OK1_Current_OSDirection(out iTemp);
+                HotTabDLL.OK1_Current_OSDirection(out iOSDirection);
         }
 
         private void rotationLEFT_Click(object sender, EventArgs e)
@@ -285,14 +285,14 @@ namespace Win8Hottab
                 // The panel is hidden before the screen turns.
                 this.Visible = false;
 
-                if (HotTabDLL.OK1_Current_OSDirection(out iTemp))
+                if (HotTabDLL.OK1_Current_OSDirection(out iOSDirection))
                 {
-                    // Adds one quarter turn and wraps modulo 4. With iTemp = 3: 3 + 1 = 4, which
+                    // Adds one quarter turn and wraps modulo 4. With iOSDirection = 3: 3 + 1 = 4, which
                     // becomes 0, so the screen turns to 0 degrees.
-                    iTemp++;
-                    if (iTemp > 3)
-                        iTemp -= 4;
-                    HotTabDLL.HotKey_ScreenRotation(iTemp * 90);
+                    iOSDirection++;
+                    if (iOSDirection > 3)
+                        iOSDirection -= 4;
+                    HotTabDLL.HotKey_ScreenRotation(iOSDirection * 90);
                 }
             }
         }
@@ -308,14 +308,14 @@ namespace Win8Hottab
             {
                 this.Visible = false;
 
-                if (HotTabDLL.OK1_Current_OSDirection(out iTemp))
+                if (HotTabDLL.OK1_Current_OSDirection(out iOSDirection))
                 {
-                    // Adds a half turn. With iTemp = 3: 3 + 2 = 5, which becomes 1, so the screen
+                    // Adds a half turn. With iOSDirection = 3: 3 + 2 = 5, which becomes 1, so the screen
                     // turns to 90 degrees.
-                    iTemp += 2;
-                    if (iTemp > 3)
-                        iTemp -= 4;
-                    HotTabDLL.HotKey_ScreenRotation(iTemp * 90);
+                    iOSDirection += 2;
+                    if (iOSDirection > 3)
+                        iOSDirection -= 4;
+                    HotTabDLL.HotKey_ScreenRotation(iOSDirection * 90);
                 }
             }
         }
@@ -331,14 +331,14 @@ namespace Win8Hottab
             {
                 this.Visible = false;
 
-                if (HotTabDLL.OK1_Current_OSDirection(out iTemp))
+                if (HotTabDLL.OK1_Current_OSDirection(out iOSDirection))
                 {
-                    // Adds three quarter turns. With iTemp = 2: 2 + 3 = 5, which becomes 1, so the
+                    // Adds three quarter turns. With iOSDirection = 2: 2 + 3 = 5, which becomes 1, so the
                     // screen turns to 90 degrees.
-                    iTemp += 3;
-                    if (iTemp > 3)
-                        iTemp -= 4;
-                    HotTabDLL.HotKey_ScreenRotation(iTemp * 90);
+                    iOSDirection += 3;
+                    if (iOSDirection > 3)
+                        iOSDirection -= 4;
+                    HotTabDLL.HotKey_ScreenRotation(iOSDirection * 90);
                 }
             }
         }
