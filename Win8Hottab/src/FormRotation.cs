@@ -17,7 +17,7 @@ namespace Win8Hottab
         private List<int> angles = new List<int> { 0, 90, 180, 270 };
         private Label label1;
         private PictureBox backPic;
-        private String sTemp = "";
+        private String sAutoRotationCtrl = "";
         private Label label2;
         private Label label3;
         private Label label4;
@@ -365,8 +365,8 @@ namespace Win8Hottab
             if(GlobalVar.GlobalVariable.AutoRotationSupport==0)
                 return false;
 
-            FormMain.registryHandler.RegistryRead("AutoRotationCtrl",ref sTemp);
-            if (sTemp.Equals("True"))
+            FormMain.registryHandler.RegistryRead("AutoRotationCtrl",ref sAutoRotationCtrl);
+            if (sAutoRotationCtrl.Equals("True"))
             {
                 return true;
             }
