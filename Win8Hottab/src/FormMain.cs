@@ -323,11 +323,11 @@ namespace Win8Hottab
 
                     if (bTouchModeSupport)
                     {
-                        string iMode = "";
-                        registryHandler.RegistryRead("TouchMode", ref iMode);
+                        string sMode = "";
+                        registryHandler.RegistryRead("TouchMode", ref sMode);
                         // TouchMode is always seeded by InitializeRegistry, so the value exists.
                         // int.Parse still needs it to be a number.
-                        int itmp = int.Parse(iMode);
+                        int itmp = int.Parse(sMode);
 
                         HotTabDLL.SetTouchMode((byte)itmp);
 
@@ -1165,9 +1165,9 @@ namespace Win8Hottab
 
                                             if (bTouchModeSupport)
                                             {
-                                                string iMode = "";
-                                                registryHandler.RegistryRead("TouchMode", ref iMode);
-                                                int itmp = int.Parse(iMode);
+                                                string sMode = "";
+                                                registryHandler.RegistryRead("TouchMode", ref sMode);
+                                                int itmp = int.Parse(sMode);
 
                                                 HotTabDLL.SetTouchMode((byte)itmp);
 
