@@ -1909,7 +1909,7 @@ namespace Win8Hottab
                     // camera program.
                     if (GlobalVariable.DeviceSupport.Camera)
                     {
-                        byte iRes=0;
+                        byte camerapower=0;
 						GlobalVariable.DebugMessage("draleren", "ApplicationCamera_Click", formMainDebug);
 						// While the camera is still initialising, further requests are ignored.
 						if (!IsInitializingCamera)
@@ -1917,12 +1917,12 @@ namespace Win8Hottab
 							if (GlobalVariable.Device.Camera.Active)
 							{
 								if (GlobalVariable.Device.Camera.Device == 1)
-									HotTabDLL.GetDevice(out iRes);
+									HotTabDLL.GetDevice(out camerapower);
 								else if (GlobalVariable.Device.Camera.Device == 2)
-									HotTabDLL.GetDevice2(out iRes);
+									HotTabDLL.GetDevice2(out camerapower);
 							}
 
-							if (((iRes & GlobalVariable.Device.Camera.BitSel) == 0) && (GlobalVariable.Device.Camera.BitSel != 0))
+							if (((camerapower & GlobalVariable.Device.Camera.BitSel) == 0) && (GlobalVariable.Device.Camera.BitSel != 0))
 							{
                                 MessageBox.Show("Camera power is off, please turn it on.", "Warning");
 							}
@@ -2119,7 +2119,7 @@ namespace Win8Hottab
                     formShortCut.HideForm();
                     GlobalVariable.HidenShowFormFlag = false;
                     HidenShowForm(GlobalVariable.HidenShowFormFlag);
-                    byte iRes=0;
+                    byte camerapower=0;
                     if (GlobalVariable.DeviceSupport.Camera)
                     {
                             GlobalVariable.DebugMessage("draleren", "ApplicationCamera_Click", formMainDebug);
@@ -2129,12 +2129,12 @@ namespace Win8Hottab
                                 if (GlobalVariable.Device.Camera.Active)
                                 {
                                     if (GlobalVariable.Device.Camera.Device == 1)
-                                        HotTabDLL.GetDevice(out iRes);
+                                        HotTabDLL.GetDevice(out camerapower);
                                     else if (GlobalVariable.Device.Camera.Active && GlobalVariable.Device.Camera.Device == 2)
-										HotTabDLL.GetDevice2(out iRes);
+										HotTabDLL.GetDevice2(out camerapower);
 								}
 
-                                if (((iRes & GlobalVariable.Device.Camera.BitSel) == 0) && (GlobalVariable.Device.Camera.BitSel != 0))
+                                if (((camerapower & GlobalVariable.Device.Camera.BitSel) == 0) && (GlobalVariable.Device.Camera.BitSel != 0))
                                 {
                                     MessageBox.Show("Camera power is off, please turn it on.", "Warning");
                                 }
