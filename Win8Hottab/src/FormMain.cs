@@ -2081,13 +2081,11 @@ namespace Win8Hottab
 			// panel.
 			if (sender is PictureBox)
 			{
-				PictureBox tmp = sender as PictureBox;
-				theEventSend = tmp.Name;
+				theEventSend = ((PictureBox)sender).Name;
 			}
 			else if (sender is Label)
 			{
-				Label tmp = sender as Label;
-				theEventSend = tmp.Name;
+				theEventSend = ((Label)sender).Name;
 			}
 
 
