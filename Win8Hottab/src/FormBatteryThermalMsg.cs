@@ -17,7 +17,7 @@ namespace Win8Hottab
         bool closeBox = false;
 
         public System.Windows.Forms.PictureBox picBoxLamp;
-        private System.Windows.Forms.Label labelTouchMode;
+        private System.Windows.Forms.Label labelMessage;
         private System.Windows.Forms.Timer timeOutCounter;
         private System.Windows.Forms.Panel panel1;
         private System.ComponentModel.IContainer components = null;
@@ -46,9 +46,9 @@ namespace Win8Hottab
             input_msg = msg;
             picBoxLamp.Image = global::Win8Hottab.Properties.Resources.TouchMode0;
             if (bShutdown)
-               labelTouchMode.Text = input_msg+"\nWill be forced shutdown after "+input_time.ToString()+" seconds.\nCountdown "+timeOutCount.ToString()+" seconds.";
+               labelMessage.Text = input_msg+"\nWill be forced shutdown after "+input_time.ToString()+" seconds.\nCountdown "+timeOutCount.ToString()+" seconds.";
             else
-               labelTouchMode.Text = input_msg;
+               labelMessage.Text = input_msg;
             if (!FormMain.IsWin8)
             {
                 this.AutoScaleMode = AutoScaleMode.Dpi;
@@ -70,7 +70,7 @@ namespace Win8Hottab
           } 
         }
 
-        private void FormVolumeMute_Load(object sender, EventArgs e)
+        private void FormBatteryThermalMsg_Load(object sender, EventArgs e)
         {
            // Centred horizontally across the full screen width and placed just above the taskbar,
            // using the working-area height.
@@ -103,7 +103,7 @@ namespace Win8Hottab
 	    else
 	    {
 		if(bShutdown)
-	               labelTouchMode.Text = input_msg+"\nWill be forced shutdown after "+input_time.ToString()+" seconds.\nCountdown "+timeOutCount.ToString()+" seconds";
+	               labelMessage.Text = input_msg+"\nWill be forced shutdown after "+input_time.ToString()+" seconds.\nCountdown "+timeOutCount.ToString()+" seconds";
 	    }
         }
 
@@ -124,14 +124,14 @@ namespace Win8Hottab
         /// Closing from the window menu only hides the form and cancels the close. The flag is
         /// cleared, so the next Close() goes through.
         /// </summary>
-        private void FormVolumeMute_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormBatteryThermalMsg_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (closeBox)
             {
                 this.Hide();
                 e.Cancel = true;
                 closeBox = false;
-                GlobalVariable.DebugMessage("draleren", "FormVolumeMute_FormClosing", GlobalVariable.bDebug);
+                GlobalVariable.DebugMessage("draleren", "FormBatteryThermalMsg_FormClosing", GlobalVariable.bDebug);
             }
         }
 
@@ -147,7 +147,7 @@ namespace Win8Hottab
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.labelTouchMode = new System.Windows.Forms.Label();
+            this.labelMessage = new System.Windows.Forms.Label();
             this.picBoxLamp = new System.Windows.Forms.PictureBox();
             this.timeOutCounter = new System.Windows.Forms.Timer(this.components);
             this.panel1 = new System.Windows.Forms.Panel();
@@ -155,17 +155,17 @@ namespace Win8Hottab
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // labelTouchMode
+            // labelMessage
             // 
-            this.labelTouchMode.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.labelTouchMode.Font = new System.Drawing.Font("Calibri", 12F);
-            this.labelTouchMode.ForeColor = System.Drawing.Color.White;
-            this.labelTouchMode.Location = new System.Drawing.Point(0, 0);
-            this.labelTouchMode.Name = "labelTouchMode";
-            this.labelTouchMode.Size = new System.Drawing.Size(357, 90);
-            this.labelTouchMode.TabIndex = 8;
-            this.labelTouchMode.Text = "Temperature";
-            this.labelTouchMode.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.labelMessage.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.labelMessage.Font = new System.Drawing.Font("Calibri", 12F);
+            this.labelMessage.ForeColor = System.Drawing.Color.White;
+            this.labelMessage.Location = new System.Drawing.Point(0, 0);
+            this.labelMessage.Name = "labelMessage";
+            this.labelMessage.Size = new System.Drawing.Size(357, 90);
+            this.labelMessage.TabIndex = 8;
+            this.labelMessage.Text = "Temperature";
+            this.labelMessage.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // picBoxLamp
             // 
@@ -185,7 +185,7 @@ namespace Win8Hottab
             // 
             // panel1
             // 
-            this.panel1.Controls.Add(this.labelTouchMode);
+            this.panel1.Controls.Add(this.labelMessage);
             this.panel1.Controls.Add(this.picBoxLamp);
             this.panel1.Location = new System.Drawing.Point(3, 12);
             this.panel1.Name = "panel1";
@@ -208,8 +208,8 @@ namespace Win8Hottab
             this.ShowInTaskbar = false;
             this.Text = "FormTouchMode";
             this.TopMost = true;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormVolumeMute_FormClosing);
-            this.Load += new System.EventHandler(this.FormVolumeMute_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormBatteryThermalMsg_FormClosing);
+            this.Load += new System.EventHandler(this.FormBatteryThermalMsg_Load);
             ((System.ComponentModel.ISupportInitialize)(this.picBoxLamp)).EndInit();
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
