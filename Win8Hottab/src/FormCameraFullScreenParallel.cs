@@ -1615,10 +1615,11 @@ namespace Win8Hottab
                     RecordFunction();
                     bgBoxMainExit.SelectedBackgroundPicture = Win8Hottab.Properties.Resources.EN_Delete_X;
                     bgBoxMainExit.UnselectedBackgroundPicture = Win8Hottab.Properties.Resources.EN_Delete_X;
-                    // Detaching bgBoxExit_Click here is what makes the exit box inert during
-                    // recording. The record branch attaches it again, as does leaving video mode
-                    // while recording.
-                    bgBoxMainExit.Click -= new EventHandler(bgBoxExit_Click);
+                    // Detaching bgBoxExit_Click once a recording has started is what makes the exit
+                    // box inert during recording (with no camera none starts, and exit stays wired).
+                    // The record branch attaches it again, as does leaving video mode while recording.
+                    if (currentStatus == playmode.record)
+                        bgBoxMainExit.Click -= new EventHandler(bgBoxExit_Click);
 					break;
 			}
 		}

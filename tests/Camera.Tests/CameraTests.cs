@@ -217,6 +217,13 @@ public class CameraTests : IDisposable
             Press("bgBoxCameraSwitch");           // back to photo mode, which stops the recording
             Press("bgBoxMainExit");
             Assert.True(form.IsDisposed);
+            Environment.SetEnvironmentVariable("DIRECTSHOW_CAMERAS", "0");   // no camera: the shutter starts no recording
+            form = FormCameraFullScreenParallel.SwitchFormCamera(registry);
+            Pump(4000, () => dialogs.Count > 0);
+            Press("bgBoxCameraSwitch");
+            Press("bgBoxMainSnapshot");
+            Press("bgBoxMainExit");
+            Assert.True(form.IsDisposed);
         });
     }
 
