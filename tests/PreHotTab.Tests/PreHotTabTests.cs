@@ -47,7 +47,7 @@ public class PreHotTabTests
         Assert.Equal(0, RunPreHotTab(Path.Combine(dir, "PreHotTab.exe"), ec, Path.Combine(dir, "services.txt")));
 
         string started = Path.Combine(dir, "started.txt");
-        for (int i = 0; i < 50 && !File.Exists(started); i++)
+        for (int i = 0; i < 50 && (!File.Exists(started) || new FileInfo(started).Length == 0); i++)
             Thread.Sleep(100);
         Assert.Equal(dir, File.ReadAllText(started).Trim());
     }
